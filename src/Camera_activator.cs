@@ -1,0 +1,35 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class Camera_activator : MonoBehaviour {
+
+	public GameObject mainCamera_sky;
+	public GameObject cockpitCamera_sky;
+	public GameObject cockpitCamera_sky_GUI;
+
+
+	
+	public void  Update (){
+		System.Boolean	isOn = true;
+		if (Flir_script.inThird == isOn){
+			mainCamera_sky.active = true;
+			cockpitCamera_sky.active = false;
+			cockpitCamera_sky_GUI.active = false;	
+		}
+
+			if (Flir_script.inCockpit == isOn){
+			cockpitCamera_sky.active = true;
+			cockpitCamera_sky_GUI.active = true;
+			mainCamera_sky.active = false;
+		}
+			if (Flir_script.inFlir == isOn){
+			cockpitCamera_sky.active = false;
+			mainCamera_sky.active = false;
+			cockpitCamera_sky_GUI.active = false;
+		}
+
+
+		
+	}
+}

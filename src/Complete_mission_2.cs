@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Complete_mission_2 : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool complete;
+
+	public Complete_mission_2()
+	{
+	}
+
+	public virtual void Awake()
+	{
+		complete = false;
+	}
+
+	public virtual void Update()
+	{
+		if (Refuel_Script.inRefuelCollider && trigger_landing_vip.splneno && !helicopter_script.crashedHelicopter)
+		{
+			complete = true;
+		}
+	}
+}

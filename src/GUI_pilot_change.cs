@@ -1,0 +1,78 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+using UnityScript.Lang;
+
+[Serializable]
+public class GUI_pilot_change : MonoBehaviour
+{
+    public Texture2D tex;
+    [NonSerialized]
+    public static bool click;
+
+    static GUI_pilot_change()
+    {
+    }
+
+    public virtual void Start()
+    {
+        if (UnityEngine.Screen.width > 2000)
+        {
+            Rect rect = guiTexture.pixelInset;
+            rect.width = 160f;
+            guiTexture.pixelInset = rect;
+            rect = guiTexture.pixelInset;
+            rect.height = 160f;
+            guiTexture.pixelInset = rect;
+        }
+        else if (UnityEngine.Screen.width == 0x400)
+        {
+            Rect rect2 = guiTexture.pixelInset;
+            rect2.width = 80f;
+            guiTexture.pixelInset = rect2;
+            rect2 = guiTexture.pixelInset;
+            rect2.height = 80f;
+            guiTexture.pixelInset = rect2;
+        }
+        else
+        {
+            Rect rect3 = guiTexture.pixelInset;
+            rect3.width = 80f;
+            guiTexture.pixelInset = rect3;
+            rect3 = guiTexture.pixelInset;
+            rect3.height = 80f;
+            guiTexture.pixelInset = rect3;
+        }
+        guiTexture.texture = tex;
+    }
+
+    public virtual void Update()
+    {
+        var flag = true;
+        if ((Flir_script.inCockpit == flag) && !helicopter_script.crashedHelicopter)
+        {
+            guiTexture.enabled = true;
+            if ((Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)))
+            {
+                click = true;
+                StartCoroutine(Delay());
+            }
+        }
+        else
+        {
+            guiTexture.enabled = false;
+        }
+    }
+
+    public virtual IEnumerator Delay()
+    {
+        yield return new WaitForSeconds(0.05f);
+        click = false;
+        yield return null;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+using UnityScript.Lang;
+
+[Serializable]
+public class GUI_rotor_negative : MonoBehaviour
+{
+    public Texture2D downArrow;
+    public AudioClip audioClick;
+
+    public virtual void Awake()
+    {
+        useGUILayout = false;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+using UnityScript.Lang;
+
+[Serializable]
+public class GUI_rotor_note : MonoBehaviour
+{
+    public Texture2D guiRotor_note;
+    [NonSerialized]
+    public static bool guiRotor_note_cancel;
+    [NonSerialized]
+    public static bool guiRotor_clicked;
+
+    public virtual void Awake()
+    {
+        guiRotor_note_cancel = false;
+        guiRotor_clicked = false;
+        guiTexture.enabled = false;
+        useGUILayout = false;
+    }
+
+    public virtual void Update()
+    {
+        var flag = true;
+        if (Tutorial.tutorialOn == flag)
+        {
+            if (GUI_calibrate_note.calibrateNoteCancel == flag)
+            {
+                if (!Pause_script.pauseValue)
+                {
+                    if (!guiRotor_clicked)
+                    {
+                        guiTexture.enabled = true;
+                        guiTexture.texture = guiRotor_note;
+                        guiRotor_clicked = true;
+                    }
+                }
+                else
+                {
+                    guiTexture.enabled = false;
+                }
+                if (helicopter_script.rotor_Velocity == 0.4f)
+                {
+                    guiRotor_clicked = true;
+                    guiRotor_note_cancel = true;
+                    guiTexture.enabled = false;
+                }
+                else if (!(Dashboard_Gauges_Script.groundHit.distance <= 1f))
+                {
+                    guiTexture.enabled = false;
+                }
+            }
+            else
+            {
+                guiTexture.enabled = false;
+            }
+        }
+        else
+        {
+            guiTexture.enabled = false;
+        }
+    }
+
+    public virtual IEnumerator Delay()
+    {
+        yield return new WaitForSeconds(0f);
+        guiTexture.enabled = true;
+        guiTexture.texture = guiRotor_note;
+        yield return null;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

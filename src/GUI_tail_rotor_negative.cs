@@ -1,0 +1,87 @@
+using System;
+using UnityEngine;
+
+using UnityScript.Lang;
+
+[Serializable]
+public class GUI_tail_rotor_negative : MonoBehaviour
+{
+    public Texture2D leftArrow;
+    [NonSerialized]
+    public static bool touched;
+    [NonSerialized]
+    public static bool multiTouchEnabled;
+
+    static GUI_tail_rotor_negative()
+    {
+    }
+
+    public virtual void Awake()
+    {
+        useGUILayout = false;
+        guiTexture.enabled = true;
+        guiTexture.texture = leftArrow;
+        multiTouchEnabled = true;
+    }
+
+    public virtual void Start()
+    {
+        if (UnityEngine.Screen.width == 0xa00)
+        {
+            guiTexture.pixelInset = new Rect(0f, 0f, 400f, 256f);
+        }
+        else if (UnityEngine.Screen.width == 0x780)
+        {
+            guiTexture.pixelInset = new Rect(0f, 0f, 320f, 180f);
+        }
+        else if (UnityEngine.Screen.width == 0x500)
+        {
+            guiTexture.pixelInset = new Rect(0f, 0f, 200f, 128f);
+        }
+        else if (UnityEngine.Screen.width == 0x5a0)
+        {
+            guiTexture.pixelInset = new Rect(0f, 0f, 200f, 128f);
+        }
+        else if (UnityEngine.Screen.width == 0x400)
+        {
+            guiTexture.pixelInset = new Rect(0f, 0f, 200f, 128f);
+        }
+        touched = false;
+    }
+
+    public virtual void Update()
+    {
+        if (!Pause_script.pauseValue)
+        {
+            if (!Flir_script.inFlir)
+            {
+                guiTexture.enabled = true;
+                int num = 0;
+                Touch[] numArray = Input.touches;
+                int length = numArray.Length;
+                while (num < length)
+                {
+                    var touch = numArray[num];
+                    if ((touch.phase == TouchPhase.Stationary) && guiTexture.HitTest(touch.position))
+                    {
+                        helicopter_script.tailRotorDirection = 2;
+                        touched = true;
+                    }
+                    num++;
+                }
+            }
+            else
+            {
+                guiTexture.enabled = false;
+            }
+        }
+        else
+        {
+            guiTexture.enabled = false;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

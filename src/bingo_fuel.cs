@@ -1,0 +1,38 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[System.Serializable]
+public class bingo_fuel : MonoBehaviour
+{
+	
+	public bingo_fuel()
+	{
+	}
+	
+	public	 Texture2D	 bingo_note ;
+	
+	
+	
+	public virtual void  Start()
+	{
+        Behaviour guiTexture = GetComponent("GUITexture") as Behaviour;
+		guiTexture.enabled = true;
+		
+		base.guiTexture.texture = bingo_note;
+		
+		
+		StartCoroutine("DestroyBingo");
+		
+	}
+	
+	public virtual IEnumerator  DestroyBingo()
+	{
+		yield return new WaitForSeconds(5);
+		Destroy(gameObject);
+		
+		Dashboard_Gauges_Script.bingo = false;
+		
+	}
+	
+}

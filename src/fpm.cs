@@ -1,0 +1,80 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class fpm : MonoBehaviour
+{
+	
+	
+	
+	public GameObject player;
+	
+    public fpm()
+	{
+	}
+	
+	public virtual void  Awake()
+	{
+		
+		helicopter_script.crashedHelicopter = false;
+		
+		GetComponent<Renderer>().enabled = true;
+		
+		player = GameObject.Find("player_Helicopter");
+	}
+	
+	// Update is called once per frame
+     public virtual void  Update()
+    {
+		
+		bool flag_Value_0 = (bool)true;
+		
+		if(Flir_script.inCockpit == flag_Value_0)
+		{
+			if(helicopter_script.crashedHelicopter == false)
+			{
+		
+			
+			GetComponent<Renderer>().enabled = true;
+			
+			
+			
+			if(HUD_color.hudColor == 1)
+			{
+				GetComponent<Renderer>().material.color = Color.green;
+			}
+			if(HUD_color.hudColor == 2)
+			{
+				GetComponent<Renderer>().material.color = Color.red;
+			}
+			if(HUD_color.hudColor == 3)
+			{
+				GetComponent<Renderer>().material.color = Color.yellow;
+			}
+			
+			if(player.transform.eulerAngles.z != 0)
+			{
+				float _value_0 = player.transform.eulerAngles.z * 1;
+				Vector3 _eulerAngles_2 = transform.eulerAngles;
+				float _temp_0 = _eulerAngles_2.z = _value_0;
+                transform.eulerAngles = _eulerAngles_2;
+			}
+			
+			}
+			else
+			{
+				GetComponent<Renderer>().enabled = false;
+			}
+		
+		}
+		else
+		{
+			
+			GetComponent<Renderer>().enabled = false;
+			
+		}
+		
+		
+    }
+	
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ladder_rotation : MonoBehaviour {
+
+	public GameObject player;
+	public bool night;
+	
+	
+	
+	
+	
+	void  Awake (){
+		helicopter_script.crashedHelicopter = false;
+	    this.renderer.enabled = true;
+	}
+	
+	void  Update (){
+		bool water = true;
+		if(Flir_script.inCockpit == water){
+			var z = ( -player.transform.eulerAngles.z  );
+	
+			var rotace = transform.eulerAngles;
+			rotace.z = z;
+			
+			
+			transform.eulerAngles = rotace;
+
+		}
+	}
+	
+	
+	
+}

@@ -1,0 +1,25 @@
+using System;
+
+[Serializable]
+public class move_terrorist_1 : UnityEngine.MonoBehaviour
+{
+    public bool die_played;
+    public bool squak_played;
+    public bool staying;
+    public move_terrorist_1()
+    {
+        this.staying = true;
+    }
+
+    public void Awake()
+    {
+        this.die_played = false;
+        this.squak_played = false;
+        this.animation["die_spin"].layer = 1;
+        this.animation.wrapMode = UnityEngine.WrapMode.Loop;
+        this.animation["die_spin"].wrapMode = UnityEngine.WrapMode.Once;
+        this.animation["stand_to_squak"].wrapMode = UnityEngine.WrapMode.Once;
+        this.animation["squak_to_stand"].wrapMode = UnityEngine.WrapMode.Once;
+        this.animation["hide"].wrapMode = UnityEngine.WrapMode.Once;
+    }
+}

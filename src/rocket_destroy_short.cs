@@ -1,0 +1,81 @@
+using UnityEngine;
+using System.Collections;
+
+public class rocket_destroy_short : MonoBehaviour
+{
+	public float timeOut = 10f;
+	public bool detachChildren = false;
+	public Transform target;
+	public float Speed = 70.0F;
+	public float Turn = 20.0F;
+	public GameObject incomingPrefab;
+	public GameObject explosion;
+
+	void Awake()
+	{
+		Invoke("DestroyNow", timeOut);
+		Instantiate (incomingPrefab);
+	}
+	void Update()
+	{
+		bool temp = true;
+		target = raketomet_rotation_short.rocket_target.transform;
+		transform.rotation = Quaternion.Slerp(transform.rotation,
+		                                      Quaternion.LookRotation(target.transform.position - transform.position), Turn*Time.deltaTime);
+		transform.position += transform.forward * Speed * Time.deltaTime;
+		if (helicopter_script.crashedHelicopter == temp) {
+			helicopter_script.rotor_Velocity = 0;
+            Rotor_Destruction_Script.health = 0;
+
+		}
+	}
+	
+	IEnumerator Fly()
+	{
+		yield return new WaitForSeconds(0.25f);
+		collider.isTrigger = false;
+		yield return null;
+	}
+	
+	public void DestroyNow()
+	{
+		
+		if (gameObject)
+		{
+			if (detachChildren){
+				transform.DetachChildren();
+			}
+			incoming_missile.showNote = false;
+			Destroy (this.gameObject);	
+		}
+	}
+	
+	void OnCollisionEnter()
+	{
+		incoming_missile.showNote = false;
+		Instantiate (explosion, this.transform.position, this.transform.rotation);
+		
+		Destroy (this.gameObject);
+	}
+	
+	void OnTriggerEnter(Collider other)
+	{
+		if( other.gameObject.name == "Collider"  || other.gameObject.name == "rotor_down" || other.gameObject.name == "main_Rotor")
+		{
+			incoming_missile.showNote = false;
+
+			Rotor_Destruction_Script.health = 0;
+			Hover.hoverIsOn = false;
+			Instantiate (explosion, this.transform.position, this.transform.rotation);
+			Destroy (this.gameObject);
+		}
+	}
+	IEnumerator Delay(){
+		yield return new WaitForSeconds(0.35f);
+		
+		Destroy (this.gameObject);
+		yield return null;
+	}
+	
+	
+}

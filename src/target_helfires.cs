@@ -1,0 +1,243 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class target_helfires : MonoBehaviour
+{
+	public Texture aTexture;
+
+	public Texture bTexture;
+
+	public Texture cTexture;
+
+	public Texture dTexture;
+
+	public Camera CockpitCamera;
+
+	public Camera FlirCockpitCamera;
+
+	public Camera FlirCamera;
+
+	private Vector3 screenPos;
+
+	public int yOffset;
+
+	public int xOffset;
+
+	[NonSerialized]
+	public static Transform target;
+
+	[NonSerialized]
+	public static GameObject[] mytargets;
+
+	[NonSerialized]
+	public static int curtarget;
+
+	public float camToObjZ;
+
+	public Vector3 horizontalMin;
+
+	public Vector3 horizontalMax;
+
+	[NonSerialized]
+	public static bool locked;
+
+	[NonSerialized]
+	public static bool lockTapped;
+
+	[NonSerialized]
+	public static Transform targetPos;
+
+	[NonSerialized]
+	public static bool tempLocked;
+
+	[NonSerialized]
+	public static bool cross_active;
+
+	public Transform tempTarget;
+
+	public RaycastHit hit;
+
+	public float range;
+
+	static target_helfires()
+	{
+	}
+
+	public target_helfires() : base()
+	{
+		this.range = (float)100000;
+	}
+
+	public virtual void Awake()
+	{
+		this.useGUILayout = false;
+		((Behaviour)guiTexture).enabled = false;
+		target_helfires.mytargets = GameObject.FindGameObjectsWithTag("Enemy");
+		target_helfires.locked = false;
+		target_helfires.lockTapped = false;
+	}
+
+	public virtual object Update()
+	{
+		bool _Boolean = true;
+		if (Flir_script.inFlir == _Boolean)
+		{
+			target_helfires.mytargets = GameObject.FindGameObjectsWithTag("Enemy");
+			if (target_helfires.mytargets.Length > 0)
+			{
+				target_helfires.target = target_helfires.mytargets[target_helfires.curtarget].transform;
+			}
+			if (!target_helfires.tempLocked && !target_helfires.locked && Physics.Raycast(this.FlirCamera.transform.position, this.FlirCamera.transform.forward, out this.hit) && this.hit.collider.gameObject != null)
+			{
+				if (this.hit.collider.gameObject.CompareTag("Enemy"))
+				{
+					target_helfires.cross_active = true;
+				}
+				else
+				{
+					target_helfires.cross_active = false;
+				}
+			}
+			if (target_helfires.tempLocked == _Boolean && !target_helfires.locked)
+			{
+				if (Physics.Raycast(this.FlirCamera.transform.position, this.FlirCamera.transform.forward, out this.hit) && this.hit.collider.gameObject != null)
+				{
+					if (this.hit.collider.gameObject.CompareTag("Enemy"))
+					{
+						if (!target_helfires.locked)
+						{
+							target_helfires.locked = true;
+						}
+					}
+					else
+					{
+						target_helfires.locked = false;
+						target_helfires.tempLocked = false;
+						return null;
+					}
+				}
+				target_helfires.tempLocked = false;
+			}
+		}
+		if (Flir_script.inCockpit == _Boolean)
+		{
+			target_helfires.mytargets = GameObject.FindGameObjectsWithTag("Enemy");
+			if (target_helfires.mytargets.Length > 0)
+			{
+				target_helfires.target = target_helfires.mytargets[target_helfires.curtarget].transform;
+			}
+			if (!target_helfires.tempLocked && !target_helfires.locked && Physics.Raycast(this.FlirCockpitCamera.transform.position, this.FlirCockpitCamera.transform.forward, out this.hit) && this.hit.collider.gameObject != null)
+			{
+				if (this.hit.collider.gameObject.CompareTag("Enemy"))
+				{
+					target_helfires.cross_active = true;
+				}
+				else
+				{
+					target_helfires.cross_active = false;
+				}
+			}
+			if (target_helfires.tempLocked == _Boolean && !target_helfires.locked)
+			{
+				if (Physics.Raycast(this.FlirCockpitCamera.transform.position, this.FlirCockpitCamera.transform.forward, out this.hit) && this.hit.collider.gameObject != null)
+				{
+					if (this.hit.collider.gameObject.CompareTag("Enemy"))
+					{
+						if (!target_helfires.locked)
+						{
+							target_helfires.locked = true;
+						}
+					}
+					else
+					{
+						target_helfires.locked = false;
+						target_helfires.tempLocked = false;
+						return null;
+					}
+				}
+				target_helfires.tempLocked = false;
+			}
+		}
+		this.Search();
+		return null;
+	}
+
+	public virtual void OnGUI()
+	{
+		bool _Boolean = true;
+		if (Flir_script.inCockpit == _Boolean && !Map_script.showMap && !Pause_script.pauseValue && target_helfires.locked == _Boolean)
+		{
+			if (!(this.screenPos.x <= (float)0) && !(this.screenPos.y <= (float)0) && !(this.screenPos.z <= (float)0))
+			{
+				if (GUI_Hud.greenHud == _Boolean)
+				{
+					if (Resolution_script.lowRes == _Boolean)
+					{
+						GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)15, (float)15), this.aTexture, ScaleMode.ScaleToFit, true, (float)0);
+					}
+					else
+					{
+						GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)30, (float)30), this.aTexture, ScaleMode.ScaleToFit, true, (float)0);
+					}
+				}
+				else if (!GUI_Hud.greenHud)
+				{
+					if (Resolution_script.lowRes == _Boolean)
+					{
+						GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)15, (float)15), this.bTexture, ScaleMode.ScaleToFit, true, (float)0);
+					}
+					else
+					{
+						GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)30, (float)30), this.bTexture, ScaleMode.ScaleToFit, true, (float)0);
+					}
+				}
+			}
+		}
+		else if (Flir_script.inFlir == _Boolean && !Map_script.showMap && target_helfires.locked == _Boolean && !(this.screenPos.x <= (float)0) && !(this.screenPos.y <= (float)0) && !(this.screenPos.z <= (float)0))
+		{
+			if (GUI_Hud.greenHud == _Boolean)
+			{
+				if (Resolution_script.lowRes == _Boolean)
+				{
+					GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)25, (float)25), this.cTexture, ScaleMode.ScaleToFit, true, (float)0);
+				}
+				else
+				{
+					GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)50, (float)50), this.cTexture, ScaleMode.ScaleToFit, true, (float)0);
+				}
+			}
+			else if (Resolution_script.lowRes == _Boolean)
+			{
+				GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)25, (float)25), this.cTexture, ScaleMode.ScaleToFit, true, (float)0);
+			}
+			else
+			{
+				GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)50, (float)50), this.cTexture, ScaleMode.ScaleToFit, true, (float)0);
+			}
+		}
+	}
+
+	public virtual void Search()
+	{
+		bool _Boolean = true;
+		if (target_helfires.locked != _Boolean)
+		{
+			((Behaviour)guiTexture).enabled = false;
+			return;
+		}
+		((Behaviour)guiTexture).enabled = true;
+		if (this.hit.collider.gameObject.CompareTag("Enemy"))
+		{
+			target_helfires.targetPos = this.hit.collider.gameObject.transform;
+		}
+		if (Flir_script.inFlir == _Boolean)
+		{
+			this.screenPos = this.FlirCamera.WorldToScreenPoint(target_helfires.targetPos.position);
+		}
+		if (Flir_script.inCockpit == _Boolean)
+		{
+			this.screenPos = this.CockpitCamera.WorldToScreenPoint(target_helfires.targetPos.position);
+		}
+	}
+}
