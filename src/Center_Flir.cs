@@ -55,7 +55,7 @@ public class Center_Flir : MonoBehaviour {
 			guiTexture.texture = centerGUI;
 			if (Input.GetMouseButtonDown (0) && guiTexture.HitTest(Input.mousePosition)){
 				centerFlir = true;
-				MouseLook.calibrateFlir = true;
+				Cockpit_Look.calibrateFlir = true;
 			}
 		} else {
 			guiTexture.enabled = false;

@@ -148,7 +148,7 @@ public class Cockpit_Look : MonoBehaviour  {
 
 	
 	public void  Calibrate (){
-		transform.position = myCamPos;
+		x = 0; y = 0; transform.localRotation = originalRotation;
 		rotationX = 0;
 		rotationY = 0;
 	}

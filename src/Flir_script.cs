@@ -196,7 +196,7 @@ public class Flir_script : UnityEngine.MonoBehaviour
 						}
 						if (!target_helfires.locked)
 						{
-							MouseLook.calibrateFlir = true;
+							Cockpit_Look.calibrateFlir = true;
 						}
 					}
 				}

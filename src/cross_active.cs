@@ -140,5 +140,7 @@ public class cross_active : MonoBehaviour
 			Behaviour guiTexture = GetComponent("GUITexture") as Behaviour;
 			guiTexture.enabled = false;
 		}
+		if(base.guiTexture.enabled && Input.GetMouseButtonDown(0) && base.guiTexture.HitTest(Input.mousePosition))
+			target_helfires.tempLocked = true;
     }
 }

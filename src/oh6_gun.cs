@@ -32,7 +32,7 @@ public class oh6_gun : UnityEngine.MonoBehaviour
 
     public void Update()
     {
-        if (GUI_gun.shooting && !(this.weapon_Fire_Timer < this.weapon_Fire_Delay) && oh6_gun.bullet_amount > 0)
+        if (GUI_rockets.shooting && !(this.weapon_Fire_Timer < this.weapon_Fire_Delay) && oh6_gun.bullet_amount > 0)
         {
             this.bulletL = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.bulletPrefab, this.rocket_spawnPointL.transform.position, this.rocket_spawnPointL.transform.rotation);
             this.bulletR = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.bulletPrefab, this.rocket_spawnPointR.transform.position, this.rocket_spawnPointR.transform.rotation);
@@ -53,7 +53,7 @@ public class oh6_gun : UnityEngine.MonoBehaviour
             this.gunSound.Play();
             --oh6_gun.bullet_amount;
             this.weapon_Fire_Timer = 0;
-            GUI_gun.shooting = false;
+            GUI_rockets.shooting = false;
         }
 
         this.weapon_Fire_Timer = this.weapon_Fire_Timer + UnityEngine.Time.deltaTime;

@@ -33,6 +33,7 @@ public class raketomet_rotation : MonoBehaviour
 						float distance2 = Vector3.Distance(transform.position, mytargets[i].transform.position);
 						if(distance2 < distance){
 							closest = mytargets[i];
+							distance = distance2;
 						}
 					}
 				}

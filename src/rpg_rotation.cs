@@ -32,6 +32,7 @@ public class rpg_rotation : MonoBehaviour
 						float distance2 = Vector3.Distance(transform.position, mytargets[i].transform.position);
 						if(distance2 < distance){
 							closest = mytargets[i];
+							distance = distance2;
 						}
 					}
 				}

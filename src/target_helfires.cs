@@ -170,7 +170,7 @@ public class target_helfires : MonoBehaviour
 		{
 			if (!(this.screenPos.x <= (float)0) && !(this.screenPos.y <= (float)0) && !(this.screenPos.z <= (float)0))
 			{
-				if (GUI_Hud.greenHud == _Boolean)
+				if (HUD_color.hudColor == 1)
 				{
 					if (Resolution_script.lowRes == _Boolean)
 					{
@@ -181,7 +181,7 @@ public class target_helfires : MonoBehaviour
 						GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)30, (float)30), this.aTexture, ScaleMode.ScaleToFit, true, (float)0);
 					}
 				}
-				else if (!GUI_Hud.greenHud)
+				else if (HUD_color.hudColor != 1)
 				{
 					if (Resolution_script.lowRes == _Boolean)
 					{
@@ -196,7 +196,7 @@ public class target_helfires : MonoBehaviour
 		}
 		else if (Flir_script.inFlir == _Boolean && !Map_script.showMap && target_helfires.locked == _Boolean && !(this.screenPos.x <= (float)0) && !(this.screenPos.y <= (float)0) && !(this.screenPos.z <= (float)0))
 		{
-			if (GUI_Hud.greenHud == _Boolean)
+			if (HUD_color.hudColor == 1)
 			{
 				if (Resolution_script.lowRes == _Boolean)
 				{

@@ -1,0 +1,121 @@
+using UnityEngine;
+using Xunit;
+
+public class FuelTests
+{
+    static GameObject refuelButton;
+
+    // The flight level with a tank of that length (Fuel.gameLength, restored once Fuel woke) and a refuel pad at x.
+    static GameObject Level(float padX = 100, int length = 200000, float h = 0.6f)
+    {
+        var heli = FlightTests.Level(h);
+        Fuel.gameLength = length;
+        Scene.Obj("fuel").Add<Fuel>();
+        var pad = Scene.Obj("pad", new Vector3(padX, 0.5f, 0));
+        pad.Box(new Vector3(10, 2, 10), true);
+        pad.Add<Refuel_Script>();
+        refuelButton = Scene.Button("refuel", 0.5f, 0.8f, typeof(Refuel_button_script));
+        UnityHost.Step();
+        Fuel.gameLength = 200000;
+        return heli;
+    }
+
+    // Job 5: a tap pauses (time stops, objective shown, lever and pedals hidden); a tap again resumes.
+    [Fact]
+    public void PauseStopsTimeAndHidesTheControls()
+    {
+        FlightTests.Level(20);
+        var objective = Scene.Button("objective", 0.3f, 0.3f, typeof(GUI_objective));
+        Scene.Obj("hider").Add<disable_renderer>().packa = FlightTests.lever;
+        var pedal = Scene.Button("right", 0.85f, 0.05f, typeof(GUI_tail_rotor));
+        UnityHost.Step();
+        Scene.Tap(FlightTests.pause);
+        float y = FlightTests.heli.transform.position.y, t = Time.time;
+        UnityHost.Run(1);
+        Assert.True(Pause_script.pauseValue && AudioListener.pause && objective.guiTexture.enabled);
+        Assert.Equal(t, Time.time);
+        Assert.Equal(y, FlightTests.heli.transform.position.y);
+        Assert.False(FlightTests.lever.active || pedal.guiTexture.enabled);
+        Scene.Tap(FlightTests.pause);
+        UnityHost.Run(1);
+        Assert.False(Pause_script.pauseValue || objective.guiTexture.enabled);
+        Assert.True(FlightTests.lever.active && pedal.guiTexture.enabled && FlightTests.heli.transform.position.y < y);
+        Assert.Equal(1, Time.timeScale);
+        Assert.Empty(UnityHost.loggedExceptions);
+    }
+
+    // Job 6: a running rotor burns fuel, the bingo note shows at 20 %, an empty tank spools the rotor down to 0.
+    [Fact]
+    public void RotorBurnsFuelUntilTheEmptyTankStopsIt()
+    {
+        try { EmptyTank(); }
+        finally { Fuel.emptyFuel = false; } // leave no empty tank to levels without Fuel
+    }
+
+    static void EmptyTank()
+    {
+        Level(length: 300);
+        FlightTests.Lever(256);
+        UnityHost.Run(5);
+        Assert.InRange(Fuel.timerGui, 61, 150);
+        Assert.Null(GameObject.Find("bingo(Clone)"));
+        UnityHost.Run(1);
+        Assert.True(GameObject.Find("bingo(Clone)").guiTexture.enabled);
+        UnityHost.Run(5);
+        Assert.True(Fuel.emptyFuel);
+        Assert.Equal(0f, helicopter_script.rotor_Velocity);
+        Assert.Null(GameObject.Find("bingo(Clone)"));
+        FlightTests.Lever(448);
+        UnityHost.Run(1);
+        Assert.Equal(0f, helicopter_script.rotor_Velocity);
+        Assert.Empty(UnityHost.loggedExceptions);
+    }
+
+    // Job 7: on the pad the refuel button shows and a tap fills the tank; off the pad it hides.
+    [Fact]
+    public void RefuelButtonOnThePadFillsTheTank()
+    {
+        Level(padX: 0);
+        FlightTests.Lever(256);
+        UnityHost.Run(2);
+        Assert.True(refuelButton.guiTexture.enabled);
+        Assert.True(Fuel.timerGui < 200000);
+        Scene.Tap(refuelButton);
+        UnityHost.Step();
+        Assert.Equal(200000f, Fuel.timerGui);
+        FlightTests.Lever(448);
+        UnityHost.Run(3);
+        Assert.False(refuelButton.guiTexture.enabled || Fuel.refuel);
+        Assert.Empty(UnityHost.loggedExceptions);
+    }
+
+    // Fuel burns per second 0 at rotor 0.35 and below, 50 below 0.5, 100 below 0.7, 150 above.
+    [Theory]
+    [InlineData(224f, 0f)]
+    [InlineData(256f, 50f)]
+    [InlineData(384f, 100f)]
+    [InlineData(512f, 150f)]
+    public void FuelBurnsFasterAtHigherRotor(float lever, float perSecond)
+    {
+        Level();
+        FlightTests.Lever(lever);
+        UnityHost.Run(1.5f);
+        float before = Fuel.timerGui;
+        UnityHost.Run(1);
+        Assert.Equal(perSecond, before - Fuel.timerGui);
+    }
+
+    // The bingo sound plays when the fuel reaches exactly 5000.
+    [Fact]
+    public void BingoSoundAt5000()
+    {
+        Level(length: 5100);
+        var sound = Scene.Obj("bingo", default(Vector3), typeof(AudioSource));
+        sound.Add<Bingo_script>().bingoSound = sound.audio;
+        FlightTests.Lever(256);
+        for (int i = 0; i < 200 && Fuel.timerGui > 5001; i++) UnityHost.Step();
+        Assert.False(sound.audio.isPlaying || Fuel.timerGui > 5001);
+        UnityHost.Step(2);
+        Assert.True(sound.audio.isPlaying);
+    }
+}
