@@ -17,7 +17,6 @@ public class EnemyTests
 
     static dynamic Gun(Type kind, GameObject heli, Type radius)
     {
-        helicopter_script.crashedHelicopter = false; // as the helicopter's Awake leaves it
         dynamic gun = Scene.Obj("gun", default(Vector3), typeof(AudioSource)).AddComponent(kind);
         gun.player = heli;
         gun.rocketPrefab = Bullet();

@@ -5,7 +5,7 @@ public class FuelTests
 {
     static GameObject refuelButton;
 
-    // The flight level with a tank of that length (Fuel.gameLength, restored once Fuel woke) and a refuel pad at x.
+    // The flight level with a tank of that length (Fuel.gameLength) and a refuel pad at x.
     static GameObject Level(float padX = 100, int length = 200000, float h = 0.6f)
     {
         var heli = FlightTests.Level(h);
@@ -16,7 +16,6 @@ public class FuelTests
         pad.Add<Refuel_Script>();
         refuelButton = Scene.Button("refuel", 0.5f, 0.8f, typeof(Refuel_button_script));
         UnityHost.Step();
-        Fuel.gameLength = 200000;
         return heli;
     }
 
@@ -47,12 +46,6 @@ public class FuelTests
     // Job 6: a running rotor burns fuel, the bingo note shows at 20 %, an empty tank spools the rotor down to 0.
     [Fact]
     public void RotorBurnsFuelUntilTheEmptyTankStopsIt()
-    {
-        try { EmptyTank(); }
-        finally { Fuel.emptyFuel = false; } // leave no empty tank to levels without Fuel
-    }
-
-    static void EmptyTank()
     {
         Level(length: 300);
         FlightTests.Lever(256);

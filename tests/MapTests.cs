@@ -5,11 +5,9 @@ using Xunit;
 // Level parts shared by the map, weapon and enemy tests.
 static class HeliLevel
 {
-    // The camera button (Flir_script) with its cameras. Flags a new level starts with are set as their scripts' Awake would.
+    // The camera button (Flir_script) with its cameras.
     public static Flir_script Views()
     {
-        Pause_script.pauseValue = Map_script.showMap = helicopter_script.crashedHelicopter = Resolution_script.lowRes = false;
-        Mission_complete.missionComplete = Mission_failed.missionFailed = target_helfires.tempLocked = false;
         var f = Scene.Button("camera", .9f, .8f).Add<Flir_script>();
         f.ThirdPersonCamera = Cam("third");
         f.ThirdPersonCamera.tag = "MainCamera";

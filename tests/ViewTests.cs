@@ -136,7 +136,6 @@ public class ViewTests
     static void FlirLevel()
     {
         Level();
-        Bhot_script.bhot = false; // black hot, as the game starts
         flir.transform.localRotation = Quaternion.Euler(0, 30, 0); // as looking around leaves it (job 12)
         fov = Scene.Button("fov", 0.8f, 0.5f);
         var f = fov.Add<Flir_fov>(); f.flir_camera = flir.camera; f.fov_btn = new Texture2D("fov");
