@@ -204,7 +204,7 @@ public class TutorialTests
         UnityHost.SetTouches(UnityHost.Touch(100, 100, TouchPhase.Stationary));
         UnityHost.Step();
         Assert.Equal(2, fly.transform.position.z, 3);
-        UnityHost.SetTouches(UnityHost.Touch(100, 100, TouchPhase.Moved), UnityHost.Touch(400, 500, TouchPhase.Moved, 1));
+        UnityHost.SetTouches(UnityHost.Touch(100, 100, TouchPhase.Moved), UnityHost.Touch(400, 500, TouchPhase.Moved));
         UnityHost.Step();
         Assert.Equal(5, cam.transform.position.z, 3);
         Assert.Contains(UnityHost.drawn, d => "Touch#2".Equals(d.Value));

@@ -20,11 +20,9 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId;
         public Vector2 position;
         public Vector2 deltaPosition;
         public TouchPhase phase;
-        public int tapCount;
     }
 
     // A phone's touch screen: the first touch also drives the mouse, as Unity does on a phone.
@@ -38,7 +36,6 @@ namespace UnityEngine
         public static Vector3 acceleration { get; internal set; } = new Vector3(0, 0, -1);
         public static Vector3 mousePosition { get; private set; }
         public static bool GetMouseButtonDown(int button) { return button == 0 && mouseDown; }
-        public static bool GetMouseButton(int button) { return button == 0 && touches.Length > 0; }
 
         internal static void NextFrame()
         {
@@ -76,13 +73,9 @@ namespace UnityEngine
         static readonly Dictionary<string, object> prefs = new Dictionary<string, object>();
         public static int GetInt(string key, int defaultValue = 0) { object v; return prefs.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
         public static void SetInt(string key, int value) { prefs[key] = value; }
-        public static float GetFloat(string key, float defaultValue = 0) { object v; return prefs.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
-        public static void SetFloat(string key, float value) { prefs[key] = value; }
         public static string GetString(string key, string defaultValue = "") { object v; return prefs.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
         public static void SetString(string key, string value) { prefs[key] = value; }
-        public static bool HasKey(string key) { return prefs.ContainsKey(key); }
         public static void DeleteAll() { prefs.Clear(); }
-        public static void Save() { }
     }
 
     public class AsyncOperation : YieldInstruction
@@ -179,29 +172,21 @@ namespace UnityEngine
 
     public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
 
-    public class GUIStyle { }
-    public class GUISkin : Object
-    {
-        public GUIStyle label = new GUIStyle();
-    }
+    public class GUISkin : Object { }
 
     // OnGUI's drawing is recorded in UnityHost.drawn.
     public static class GUI
     {
         public static GUISkin skin = new GUISkin();
-        public static Color color = Color.white;
         public static void DrawTexture(Rect position, Texture image) { UnityHost.drawn.Add(new KeyValuePair<Rect, object>(position, image)); }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend, float imageAspect) { DrawTexture(position, image); }
         public static void Label(Rect position, string text) { UnityHost.drawn.Add(new KeyValuePair<Rect, object>(position, text)); }
-        public static void Label(Rect position, string text, GUIStyle style) { Label(position, text); }
-        public static void Label(Rect position, Texture image) { DrawTexture(position, image); }
     }
 
     public class Camera : Behaviour
     {
         public float fieldOfView = 60;
         public float orthographicSize = 5;
-        public float nearClipPlane = 0.3f, farClipPlane = 1000;
         public float[] layerCullDistances = new float[32];
 
         // The enabled camera of an active object tagged MainCamera.
@@ -240,11 +225,9 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1;
-        public bool loop;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
-        public void PlayOneShot(AudioClip clip) { this.clip = clip; isPlaying = true; }
     }
 
     public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
@@ -260,7 +243,6 @@ namespace UnityEngine
     {
         readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         public WrapMode wrapMode;
-        public string playing;
         public AnimationState this[string name]
         {
             get
@@ -270,10 +252,6 @@ namespace UnityEngine
                 return s;
             }
         }
-        public bool Play() { return true; }
-        public bool Play(string animation) { playing = animation; return true; }
-        public void CrossFade(string animation) { playing = animation; }
-        public bool IsPlaying(string name) { return playing == name; }
     }
 
     public class Animator : Behaviour

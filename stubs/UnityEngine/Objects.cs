@@ -71,7 +71,6 @@ namespace UnityEngine
             return c;
         }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-        public Component AddComponent(string className) { return AddComponent(UnityHost.FindType(className)); }
 
         public Component GetComponent(Type type) { return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c)); }
         public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
@@ -116,7 +115,6 @@ namespace UnityEngine
         {
             return UnityHost.objects.Where(go => !go.destroyed && go.activeInHierarchy && go.tag == tag).ToArray();
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
     }
 
     public class Component : Object
@@ -148,8 +146,6 @@ namespace UnityEngine
         public bool enabled = true;
     }
 
-    public enum Space { World, Self }
-
     public class Transform : Component, IEnumerable
     {
         Transform parentT;
@@ -171,7 +167,6 @@ namespace UnityEngine
             }
         }
         public Transform root { get { return parentT == null ? this : parentT.root; } }
-        public int childCount { get { return children.Count; } }
         public Transform GetChild(int i) { return children[i]; }
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
         public void DetachChildren() { foreach (var c in children.ToList()) c.parent = null; }
@@ -200,21 +195,13 @@ namespace UnityEngine
         public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
         public Vector3 forward { get { return rotation * Vector3.forward; } }
         public Vector3 up { get { return rotation * Vector3.up; } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
 
         public Vector3 TransformPoint(Vector3 p) { return position + rotation * p; }
-        public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
         public Vector3 InverseTransformPoint(Vector3 p) { return Quaternion.Inverse(rotation) * (p - position); }
 
         public void LookAt(Transform target) { LookAt(target.position); }
         public void LookAt(Vector3 worldPosition) { rotation = Quaternion.LookRotation(worldPosition - position); }
-        public void Rotate(Vector3 eulers, Space relativeTo = Space.Self)
-        {
-            var q = Quaternion.Euler(eulers);
-            if (relativeTo == Space.Self) localRotation = localRotation * q; else rotation = q * rotation;
-        }
-        public void Rotate(float x, float y, float z, Space relativeTo = Space.Self) { Rotate(new Vector3(x, y, z), relativeTo); }
-        public void Translate(Vector3 t, Space relativeTo = Space.Self) { position += relativeTo == Space.Self ? rotation * t : t; }
+        public void Rotate(float x, float y, float z) { localRotation = localRotation * Quaternion.Euler(x, y, z); }
     }
 
     public class Coroutine
@@ -245,7 +232,6 @@ namespace UnityEngine
         {
             return StartCoroutine((IEnumerator)UnityHost.Call(this, methodName, value, false));
         }
-        public void StopAllCoroutines() { UnityHost.coroutines.RemoveAll(c => c.owner == this); }
         public void Invoke(string methodName, float time)
         {
             UnityHost.invokes.Add(new KeyValuePair<float, Action>(Time.time + time, () => UnityHost.Call(this, methodName, null)));

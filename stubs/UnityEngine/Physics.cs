@@ -6,8 +6,6 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
-
     public class Rigidbody : Component
     {
         public float mass = 1;
@@ -17,14 +15,8 @@ namespace UnityEngine
         public bool freezeRotation;
         internal Vector3 pendingForce;
 
-        // Forces act for the next fixed step, as in Unity.
-        public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
-        {
-            if (mode == ForceMode.Impulse) velocity += force / mass;
-            else if (mode == ForceMode.VelocityChange) velocity += force;
-            else pendingForce += mode == ForceMode.Acceleration ? force * mass : force;
-        }
-        public void AddRelativeForce(Vector3 force, ForceMode mode = ForceMode.Force) { AddForce(transform.rotation * force, mode); }
+        // A force acts for the next fixed step, as in Unity.
+        public void AddForce(Vector3 force) { pendingForce += force; }
         public bool IsSleeping() { return velocity.sqrMagnitude < 1e-4f && pendingForce.sqrMagnitude < 1e-8f && !useGravity; }
     }
 
@@ -52,8 +44,6 @@ namespace UnityEngine
     {
         public Collider collider { get; internal set; }
         public GameObject gameObject { get { return collider.gameObject; } }
-        public Transform transform { get { return collider.transform; } }
-        public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
         public Vector3 relativeVelocity { get; internal set; }
     }
 
@@ -62,8 +52,6 @@ namespace UnityEngine
         public float distance { get; set; }
         public Vector3 point { get; set; }
         public Collider collider { get; internal set; }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
-        public Rigidbody rigidbody { get { return collider != null ? collider.attachedRigidbody : null; } }
     }
 
     public static class Physics

@@ -39,9 +39,9 @@ namespace UnityEngine
         public static void SetAcceleration(Vector3 acceleration) { Input.acceleration = acceleration; }
 
         /// <summary>A touch at a screen point (pixels from the bottom left).</summary>
-        public static Touch Touch(float x, float y, TouchPhase phase = TouchPhase.Began, int fingerId = 0)
+        public static Touch Touch(float x, float y, TouchPhase phase = TouchPhase.Began)
         {
-            return new Touch { fingerId = fingerId, position = new Vector2(x, y), phase = phase };
+            return new Touch { position = new Vector2(x, y), phase = phase };
         }
 
         /// <summary>A prefab: kept out of the level, it does not run; its clones do.</summary>
@@ -160,12 +160,6 @@ namespace UnityEngine
         {
             loggedExceptions.Add(e);
             Console.Error.WriteLine(e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace);
-        }
-
-        internal static Type FindType(string name)
-        {
-            return AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch { return new Type[0]; } })
-                .First(t => t.Name == name && typeof(Component).IsAssignableFrom(t));
         }
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
