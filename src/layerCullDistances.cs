@@ -5,9 +5,9 @@ public class layerCullDistances : MonoBehaviour {
 
 	void  Start (){
 		var cullCamera = new float[32];
-		var culCamera2 = new float[32];
-		var culCamera3 = new float[32];
-		var culCamera4 = new float[32];
+		var culCamera2 = cullCamera;
+		var culCamera3 = cullCamera;
+		var culCamera4 = cullCamera;
 		
 		cullCamera[24] = 500;
 		culCamera2[29] = 500;

@@ -165,7 +165,7 @@ public class TutorialTests
         Assert.Equal(5, puffs);
         Assert.Equal(0, radio.audio.volume);
         Assert.Equal(1, heli.animation["rotorUp_off"].layer);
-        Assert.Equal(500, cull.camera.layerCullDistances[31]);
+        foreach (var layer in new[] { 24, 29, 30, 31 }) Assert.Equal(500, cull.camera.layerCullDistances[layer]);
         heli.transform.position = new Vector3(30, 40, 20);
         Flir_script.inThird = false; // cockpit view
         UnityHost.Step(2);

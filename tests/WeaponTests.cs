@@ -216,6 +216,25 @@ public class WeaponTests
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
+    // Job 22: after a kill the lock moves on to the enemy the FLIR now aims at.
+    [Fact]
+    public void AfterAKillTheLockMovesOnToTheEnemyAimedAt()
+    {
+        Scene.New();
+        var first = Target(typeof(Destruct), false);
+        first.tag = "Enemy";
+        var next = Enemy(50);
+        next.transform.position = new Vector3(30, 0, 50);
+        var views = FlirLevel(100);
+        Scene.Tap(cross);
+        Scene.Tap(hellfire);
+        views.FlirCamera.transform.LookAt(next.transform); // the player's drag turns the FLIR (Cockpit_Look)
+        UnityHost.Run(.5f);
+        Assert.True(first == null);
+        Assert.True(target_helfires.locked);
+        Assert.Same(next.transform, target_helfires.targetPos);
+    }
+
     // Bullets take 1 and rockets 5 of the 20 health, on vehicles and buildings; each carries its impact script.
     [Theory]
     [InlineData(typeof(Destruct), "machine_gun_bullet", typeof(machine_gun_bullet_collision), 20, "carrier_destroyed_vehicles")]
