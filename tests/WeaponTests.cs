@@ -198,31 +198,13 @@ public class WeaponTests
         return target;
     }
 
-    // Job 22: the Hellfire destroys the locked tank: explosion and wreck spawn, the kill is counted.
+    // Job 22: the Hellfire destroys the locked tank: explosion and wreck spawn, the kill is counted, the lock moves on.
     [Fact]
-    public void HellfireDestroysTheLockedTankAndCountsTheKill()
+    public void HellfireDestroysTheLockedTankAndTheLockMovesOn()
     {
         Scene.New();
         var tank = Target(typeof(Destruct), false);
         tank.tag = "Enemy";
-        FlirLevel(100);
-        Scene.Tap(cross);
-        Scene.Tap(hellfire);
-        UnityHost.Run(.5f);
-        Assert.True(tank == null);
-        Assert.NotNull(GameObject.Find("explosion(Clone)"));
-        Assert.NotNull(GameObject.Find("wreck(Clone)"));
-        Assert.Equal(1, PlayerPrefs.GetInt("carrier_destroyed_vehicles"));
-        Assert.Empty(UnityHost.loggedExceptions);
-    }
-
-    // Job 22: after a kill the lock moves on to the enemy the FLIR now aims at.
-    [Fact]
-    public void AfterAKillTheLockMovesOnToTheEnemyAimedAt()
-    {
-        Scene.New();
-        var first = Target(typeof(Destruct), false);
-        first.tag = "Enemy";
         var next = Enemy(50);
         next.transform.position = new Vector3(30, 0, 50);
         var views = FlirLevel(100);
@@ -230,9 +212,13 @@ public class WeaponTests
         Scene.Tap(hellfire);
         views.FlirCamera.transform.LookAt(next.transform); // the player's drag turns the FLIR (Cockpit_Look)
         UnityHost.Run(.5f);
-        Assert.True(first == null);
+        Assert.True(tank == null);
+        Assert.NotNull(GameObject.Find("explosion(Clone)"));
+        Assert.NotNull(GameObject.Find("wreck(Clone)"));
+        Assert.Equal(1, PlayerPrefs.GetInt("carrier_destroyed_vehicles"));
         Assert.True(target_helfires.locked);
         Assert.Same(next.transform, target_helfires.targetPos);
+        Assert.Empty(UnityHost.loggedExceptions);
     }
 
     // Bullets take 1 and rockets 5 of the 20 health, on vehicles and buildings; each carries its impact script.
