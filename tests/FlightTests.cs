@@ -36,8 +36,7 @@ public class FlightTests
 
     static void Hold(GameObject button, int frames)
     {
-        var c = Scene.Centre(button);
-        for (int i = 0; i < frames; i++) { UnityHost.SetTouches(UnityHost.Touch(c.x, c.y, TouchPhase.Stationary)); UnityHost.Step(); }
+        Scene.Hold(button, frames);
         UnityHost.Step();
     }
 

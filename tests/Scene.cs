@@ -76,4 +76,11 @@ public static class Scene
         var c = Centre(button);
         UnityHost.Tap(c.x, c.y);
     }
+
+    // A finger held on a button for that many frames.
+    public static void Hold(GameObject button, int frames)
+    {
+        var c = Centre(button);
+        for (int i = 0; i < frames; i++) { UnityHost.SetTouches(UnityHost.Touch(c.x, c.y, TouchPhase.Stationary)); UnityHost.Step(); }
+    }
 }

@@ -129,12 +129,7 @@ public class WeaponTests
         gun.rocket_spawnPointR = gun.rocket_spawnPointR_Cockpit = gun.gameObject.Child("R", new Vector3(1, 0, 0));
         gun.gunSound = button.audio;
         UnityHost.Step();
-        var c = Scene.Centre(button);
-        for (int i = 0; i < 25; i++)
-        {
-            UnityHost.SetTouches(UnityHost.Touch(c.x, c.y, TouchPhase.Stationary));
-            UnityHost.Step();
-        }
+        Scene.Hold(button, 25);
         Assert.True(gun.gunSound.isPlaying);
         UnityHost.Run(1);
         int shots = 2000 - oh6_gun.bullet_amount;
