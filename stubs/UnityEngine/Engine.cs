@@ -9,7 +9,7 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; internal set; }
-        public static float fixedDeltaTime { get; internal set; } = UnityHost.frameTime;
+        public static float fixedDeltaTime { get { return UnityHost.frameTime; } }
         public static float time { get; internal set; }
         public static float timeScale = 1;
         internal static float levelStart;

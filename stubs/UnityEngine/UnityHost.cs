@@ -16,6 +16,7 @@ namespace UnityEngine
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<KeyValuePair<float, Action>> invokes = new List<KeyValuePair<float, Action>>();
         internal static bool running;
+        static float fixedTime;
 
         /// <summary>Seconds of one frame (one fixed step too), before Time.timeScale.</summary>
         public const float frameTime = 0.02f;
@@ -81,11 +82,12 @@ namespace UnityEngine
             Time.deltaTime = dt;
             Time.time += dt;
             WakeAll();
-            if (dt > 0)
+            // Fixed steps of Time.fixedDeltaTime in scaled time, as many as the frame's time holds.
+            for (fixedTime += dt; fixedTime >= Time.fixedDeltaTime - 1e-6f; fixedTime -= Time.fixedDeltaTime)
             {
-                Time.deltaTime = Time.fixedDeltaTime = dt;
+                Time.deltaTime = Time.fixedDeltaTime;
                 ForEachScript("FixedUpdate");
-                Physics.Simulate(dt);
+                Physics.Simulate(Time.fixedDeltaTime);
             }
             Time.deltaTime = dt;
             ForEachScript("Update");
