@@ -146,7 +146,7 @@ namespace UnityEngine
         public bool enabled = true;
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         Transform parentT;
         internal readonly List<Transform> children = new List<Transform>();
@@ -168,7 +168,6 @@ namespace UnityEngine
         }
         public Transform root { get { return parentT == null ? this : parentT.root; } }
         public Transform GetChild(int i) { return children[i]; }
-        public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
         public void DetachChildren() { foreach (var c in children.ToList()) c.parent = null; }
         public Transform Find(string name)
         {

@@ -75,6 +75,7 @@ namespace UnityEngine
         internal static void Simulate(float dt)
         {
             var all = Colliders();
+            contacts.RemoveWhere(p => p.Item1.destroyed || p.Item2.destroyed);
             var bodies = UnityHost.objects.Where(o => !o.destroyed && o.activeInHierarchy).Select(o => o.rigidbody).Where(r => r != null).ToList();
             var nowTriggers = new HashSet<Tuple<Collider, Collider>>();
             foreach (var body in bodies)
@@ -102,10 +103,11 @@ namespace UnityEngine
                 body.pendingForce = Vector3.zero;
                 foreach (var c in own)
                     foreach (var o in all)
-                        if (o.attachedRigidbody != body && (c.isTrigger || o.isTrigger) && !c.destroyed && !o.destroyed && Overlap(c, Vector3.zero, o))
+                        if (o.attachedRigidbody != body && (c.isTrigger || o.isTrigger) && !c.destroyed && !o.destroyed && Overlap(c, Vector3.zero, o)
+                            && !nowTriggers.Contains(Tuple.Create(o, c)))
                             nowTriggers.Add(Tuple.Create(c, o));
             }
-            foreach (var p in nowTriggers.Where(p => !nowTriggers.Contains(Tuple.Create(p.Item2, p.Item1)) || p.Item1.GetHashCode() < p.Item2.GetHashCode()))
+            foreach (var p in nowTriggers)
                 TriggerMessage(p, triggerPairs.Contains(p) || triggerPairs.Contains(Tuple.Create(p.Item2, p.Item1)) ? "OnTriggerStay" : "OnTriggerEnter");
             foreach (var p in triggerPairs.Where(p => !nowTriggers.Contains(p) && !nowTriggers.Contains(Tuple.Create(p.Item2, p.Item1))).ToList())
                 if (!p.Item1.destroyed && !p.Item2.destroyed) TriggerMessage(p, "OnTriggerExit");
@@ -120,12 +122,6 @@ namespace UnityEngine
             var body = p.Item1.attachedRigidbody;
             if (body != null && body.gameObject != p.Item1.gameObject) body.gameObject.SendMessage(message, p.Item2);
             p.Item2.gameObject.SendMessage(message, p.Item1);
-        }
-
-        internal static void Forget(GameObject go)
-        {
-            triggerPairs.RemoveWhere(p => p.Item1.destroyed || p.Item2.destroyed);
-            contacts.RemoveWhere(p => p.Item1.destroyed || p.Item2.destroyed);
         }
 
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { return Raycast(origin, direction, out hitInfo, float.PositiveInfinity); }

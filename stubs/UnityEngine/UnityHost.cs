@@ -231,7 +231,6 @@ namespace UnityEngine
                 t.gameObject.destroyed = true;
             }
             if (go.transform.parent != null) go.transform.parent.children.Remove(go.transform);
-            Physics.Forget(go);
         }
 
         /// <summary>Instantiate: clones the object with its children and components; references inside it point at the clone.</summary>
