@@ -98,7 +98,7 @@ public class Fuel : MonoBehaviour
     {               
         bool temp_02 = true; 
 
-        if (Fuel.refuel != temp_02) timeLeft -= rozdil;
+        if (Fuel.refuel != temp_02) { timeLeft -= rozdil; rozdil = 0; }
 
         if (timeLeft > 0) // if Fuel got not empty
         {

@@ -64,7 +64,14 @@ public class FuelTests
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
-    // Job 7: on the pad the refuel button shows and a tap fills the tank; off the pad it hides.
+    static float BurnedInASecond()
+    {
+        float before = Fuel.timerGui;
+        UnityHost.Run(1);
+        return before - Fuel.timerGui;
+    }
+
+    // Job 7: on the pad the refuel button shows and a tap fills the tank; off the pad it hides, and the same rotor burns as before.
     [Fact]
     public void RefuelButtonOnThePadFillsTheTank()
     {
@@ -73,12 +80,16 @@ public class FuelTests
         UnityHost.Run(2);
         Assert.True(refuelButton.guiTexture.enabled);
         Assert.True(Fuel.timerGui < 200000);
+        float burned = BurnedInASecond();
         Scene.Tap(refuelButton);
         UnityHost.Step();
         Assert.Equal(200000f, Fuel.timerGui);
         FlightTests.Lever(448);
         UnityHost.Run(3);
         Assert.False(refuelButton.guiTexture.enabled || Fuel.refuel);
+        FlightTests.Lever(256);
+        UnityHost.Run(1.5f);
+        Assert.Equal(burned, BurnedInASecond());
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
@@ -93,9 +104,7 @@ public class FuelTests
         Level();
         FlightTests.Lever(lever);
         UnityHost.Run(1.5f);
-        float before = Fuel.timerGui;
-        UnityHost.Run(1);
-        Assert.Equal(perSecond, before - Fuel.timerGui);
+        Assert.Equal(perSecond, BurnedInASecond());
     }
 
     // The bingo sound plays when the fuel reaches exactly 5000.

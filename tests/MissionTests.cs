@@ -100,15 +100,17 @@ public class MissionTests
         Assert.Equal(dies, t.rigidbody == null);
     }
 
-    // A resting vehicle's smoke stops after 2 s, a moving one's goes on.
+    // A vehicle resting on the ground, gravity on, stops smoking after 2 s; a moving one's smoke goes on.
     [Theory]
     [InlineData(0f)]
     [InlineData(1f)]
     public void RestingTankStopsSmoking(float speed)
     {
         Scene.New();
-        var tank = Scene.Obj("tank", default(Vector3), typeof(Rigidbody));
-        tank.rigidbody.useGravity = false;
+        Scene.Obj("ground", new Vector3(0, -0.5f, 0)).Box(new Vector3(1000, 1, 1000));
+        var tank = Scene.Obj("tank", new Vector3(0, 1, 0), typeof(Rigidbody));
+        if (speed == 0) tank.Box(new Vector3(4, 2, 6));
+        else tank.rigidbody.useGravity = false;
         tank.rigidbody.velocity = new Vector3(speed, 0, 0);
         var smoke = tank.Child("smoke");
         tank.Add<tank_particle_stop>().particle = smoke;

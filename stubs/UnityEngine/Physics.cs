@@ -17,7 +17,8 @@ namespace UnityEngine
 
         // A force acts for the next fixed step, as in Unity.
         public void AddForce(Vector3 force) { pendingForce += force; }
-        public bool IsSleeping() { return velocity.sqrMagnitude < 1e-4f && pendingForce.sqrMagnitude < 1e-8f && !useGravity; }
+        // Still, with no pending force, and either free of gravity or resting on a solid collider.
+        public bool IsSleeping() { return velocity.sqrMagnitude < 1e-4f && pendingForce.sqrMagnitude < 1e-8f && (!useGravity || Physics.InContact(this)); }
     }
 
     public class Collider : Component
@@ -59,6 +60,8 @@ namespace UnityEngine
         public static Vector3 gravity = new Vector3(0, -9.81f, 0);
         static readonly HashSet<Tuple<Collider, Collider>> triggerPairs = new HashSet<Tuple<Collider, Collider>>();
         static readonly HashSet<Tuple<Collider, Collider>> contacts = new HashSet<Tuple<Collider, Collider>>();
+
+        internal static bool InContact(Rigidbody body) { return contacts.Any(p => p.Item1.attachedRigidbody == body); }
 
         static IEnumerable<Collider> Colliders()
         {
