@@ -13,6 +13,7 @@ public class Camera_zoom : MonoBehaviour {
 			Touch touch2 = Input.GetTouch(1);
 		
 			float touchDistance = (touch1.position - touch2.position).magnitude;
+			if (touch1.phase == TouchPhase.Began || touch2.phase == TouchPhase.Began) touchDifference = touchDistance;
 		
 			float newZ = Camera.main.transform.position.z + (touchDistance - touchDifference) / 100;
 		

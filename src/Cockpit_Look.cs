@@ -70,10 +70,10 @@ public class Cockpit_Look : MonoBehaviour  {
 				
                           if(Input.touchCount > 1 && Input.GetTouch(1).phase == TouchPhase.Moved){
                                     	if(!(cockpitTouch.position.x <= Screen.width/5)
-                                            	&& !(cockpitTouch.position.x <= Screen.width - Screen.width/5)
+                                            	&& !(cockpitTouch.position.x >= Screen.width - Screen.width/5)
                                                       	&& !(cockpitTouch.position.y <= Screen.height/5)){                            
-                                       x = x + Input.GetTouch(1).deltaPosition.x;
-	                                    y = y + Input.GetTouch(1).deltaPosition.y;
+                                       x = x + cockpitTouch.deltaPosition.x;
+	                                    y = y + cockpitTouch.deltaPosition.y;
 	                                    y = ClampAngle (y, minimumY, maximumY);
 	                                    x = ClampAngle (x, minimumX, maximumX);
 	                                    rotationX -= x/sensitivityY;

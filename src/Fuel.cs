@@ -26,6 +26,7 @@ public class Fuel : MonoBehaviour
     public GameKitXT csScript; //Achievements
     private bool fuel_achievement;
     private bool fuel_achievement_50;
+    private bool checkingTime; // a CheckTime runs: one takes off fuel once a second
     public GameObject achievement_audio;
     [NonSerialized]
     public static int leaderBoard;
@@ -98,6 +99,9 @@ public class Fuel : MonoBehaviour
     {               
         bool temp_02 = true; 
 
+        if (checkingTime) yield break;
+        checkingTime = true;
+
         if (Fuel.refuel != temp_02) { timeLeft -= rozdil; rozdil = 0; }
 
         if (timeLeft > 0) // if Fuel got not empty
@@ -120,7 +124,7 @@ public class Fuel : MonoBehaviour
             else
             { 				
                 int timeLeftTemp;
-                timeLeftTemp = (int)(timeLeft+1); //helps to avoid setting negative value of timerGUI when low battery.
+                timeLeftTemp = (int)timeLeft; //no fuel flows: timeLeft stays as it is, a whole number.
                 timeLeft = timeLeftTemp; 
             }
         }
@@ -162,6 +166,7 @@ public class Fuel : MonoBehaviour
                 }
             }		
         }
+        checkingTime = false;
     }	
 
     public virtual IEnumerator Refueling()
@@ -176,7 +181,7 @@ public class Fuel : MonoBehaviour
         minTemp = (int)timeLeft;
 
         String min = null; 			
-        if (minTemp > 59)  min += (minTemp / 60) + "";                           
+        if (minTemp > 59)  min += (minTemp / 60) + ":";                           
         if (minTemp >= 0)
         {
             String sec = "" + (minTemp % 60);

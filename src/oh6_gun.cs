@@ -36,7 +36,7 @@ public class oh6_gun : UnityEngine.MonoBehaviour
         {
             this.bulletL = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.bulletPrefab, this.rocket_spawnPointL.transform.position, this.rocket_spawnPointL.transform.rotation);
             this.bulletR = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.bulletPrefab, this.rocket_spawnPointR.transform.position, this.rocket_spawnPointR.transform.rotation);
-            this.bulletL.rigidbody.AddForce(this.transform.forward * 1500);
+            this.bulletL.rigidbody.AddForce(this.transform.forward * 2000);
             this.bulletR.rigidbody.AddForce(this.transform.forward * 2000);
             if (!Flir_script.inCockpit)
             {

@@ -102,10 +102,10 @@ public class paka : UnityEngine.MonoBehaviour
                 UnityEngine.Touch touch = touches[i];
                 if (touch.phase == UnityEngine.TouchPhase.Moved && this.guiTexture.HitTest(touch.position))
                 {
-                    paka.hodnota = touch.position.y / UnityEngine.Screen.height;
-                    this.normalizedSpeed = touch.position.y / UnityEngine.Screen.height;
                     if (!(touch.position.y <= UnityEngine.Screen.height / 4) && !(touch.position.y >= UnityEngine.Screen.height / 1.25f))
                     {
+                        paka.hodnota = touch.position.y / UnityEngine.Screen.height;
+                        this.normalizedSpeed = touch.position.y / UnityEngine.Screen.height;
                         UnityEngine.Vector3 position = this.guiSpeedElement.position;
                         position.y = this.normalizedSpeed;
                         this.guiSpeedElement.position = position;
@@ -123,7 +123,7 @@ public class paka : UnityEngine.MonoBehaviour
     public System.Collections.IEnumerator SlowDown()
     {
         if (!(helicopter_script.rotor_Velocity <= 0)) helicopter_script.rotor_Velocity = helicopter_script.rotor_Velocity - 0.0002f;
-        if (helicopter_script.rotor_Velocity == 0)
+        if (helicopter_script.rotor_Velocity <= 0)
         {
             yield return new UnityEngine.WaitForSeconds(2);
             this.rotationTurningOff = true;

@@ -11,11 +11,11 @@ public class tail_rot_angle : MonoBehaviour
 	public virtual void Update()
 	{
 		int num = 10;
-		Quaternion quaternion = transform.rotation;
+		Vector3 eulerAngles = transform.eulerAngles;
 		float single;
-		quaternion.z = single = (float)num;
+		eulerAngles.z = single = (float)num;
 		Transform transform1 = transform;
-		Quaternion quaternion1;
-		transform1.rotation = quaternion1 = quaternion;
+		Vector3 eulerAngles1;
+		transform1.eulerAngles = eulerAngles1 = eulerAngles;
 	}
 }

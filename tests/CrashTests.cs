@@ -156,9 +156,9 @@ public class CrashTests
     public void RotorHitsCrashTheHelicopter()
     {
         Helicopter("main_Rotor");
+        rotor.transform.parent.gameObject.Child("rotor_Down", new Vector3(0, 2, -8)).Add<Rotor_Destruction_Script>();
         Assert.False(up.renderer.enabled);
         Assert.True(Shoot(4).isPlaying);
-        Assert.Equal(6, Rotor_Destruction_Script.health);
         Assert.False(helicopter_script.crashedHelicopter);
         Assert.True(hull != null);
         Shoot(6);

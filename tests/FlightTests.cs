@@ -103,7 +103,7 @@ public class FlightTests
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
-    // The rotor knob follows the touch only between 1/4 and 1/1.25 of the screen; the rotor follows anyway.
+    // The rotor knob and the rotor follow the touch only between 1/4 and 1/1.25 of the screen.
     [Theory]
     [InlineData(100f, false)]
     [InlineData(300f, true)]
@@ -112,7 +112,7 @@ public class FlightTests
         Level();
         UnityHost.Step();
         Lever(y);
-        Assert.Equal(y / 640, helicopter_script.rotor_Velocity, 4);
+        Assert.Equal(knobMoves ? y / 640 : 0.27f, helicopter_script.rotor_Velocity, 4);
         Assert.Equal(knobMoves ? y / 640 : 0.27f, GameObject.Find("speed").transform.position.y, 4);
         Assert.Equal(knobMoves, paka.touched);
     }
@@ -121,7 +121,7 @@ public class FlightTests
     [Theory]
     [InlineData(30f, 448f, 0.565f)]
     [InlineData(10f, 448f, 0.57f)]
-    [InlineData(0.6f, 448f, 0.9375f)]
+    [InlineData(0.6f, 448f, 0.78125f)]
     [InlineData(30f, 256f, 0.4f)]
     public void FlirHoldsTheRotorByAltitude(float h, float y, float rotor)
     {
@@ -130,7 +130,7 @@ public class FlightTests
         Lever(y);
         Flir_script.inFlir = true; // as the camera button (Flir_script) sets it
         UnityHost.Step(2);
-        Lever(600);
+        Lever(500);
         Flir_script.inFlir = false;
         Assert.Equal(rotor, helicopter_script.rotor_Velocity, 4);
         Assert.False(lever.guiTexture.enabled);

@@ -43,18 +43,20 @@ public class FuelTests
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
-    // Job 6: a running rotor burns fuel, the bingo note shows at 20 %, an empty tank spools the rotor down to 0.
+    // Job 6: an idle rotor burns nothing, a running one burns fuel, the bingo note shows at 20 %, an empty tank spools the rotor down to 0.
     [Fact]
     public void RotorBurnsFuelUntilTheEmptyTankStopsIt()
     {
-        Level(length: 300);
+        Level(length: 50);
+        FlightTests.Lever(224);
+        UnityHost.Run(2);
         FlightTests.Lever(256);
-        UnityHost.Run(5);
-        Assert.InRange(Fuel.timerGui, 61, 150);
+        UnityHost.Run(36);
+        Assert.InRange(Fuel.timerGui, 11, 15);
         Assert.Null(GameObject.Find("bingo(Clone)"));
-        UnityHost.Run(1);
+        UnityHost.Run(6);
         Assert.True(GameObject.Find("bingo(Clone)").guiTexture.enabled);
-        UnityHost.Run(5);
+        UnityHost.Run(15);
         Assert.True(Fuel.emptyFuel);
         Assert.Equal(0f, helicopter_script.rotor_Velocity);
         Assert.Null(GameObject.Find("bingo(Clone)"));
@@ -93,12 +95,12 @@ public class FuelTests
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
-    // Fuel burns per second 0 at rotor 0.35 and below, 50 below 0.5, 100 below 0.7, 150 above.
+    // Fuel burns per second 0 at rotor 0.35 and below, 1 below 0.5, 2 below 0.7, 3 above, whatever the frame rate.
     [Theory]
     [InlineData(224f, 0f)]
-    [InlineData(256f, 50f)]
-    [InlineData(384f, 100f)]
-    [InlineData(512f, 150f)]
+    [InlineData(256f, 1f)]
+    [InlineData(384f, 2f)]
+    [InlineData(480f, 3f)]
     public void FuelBurnsFasterAtHigherRotor(float lever, float perSecond)
     {
         Level();
@@ -111,13 +113,13 @@ public class FuelTests
     [Fact]
     public void BingoSoundAt5000()
     {
-        Level(length: 5100);
+        Level(length: 5003);
         var sound = Scene.Obj("bingo", default(Vector3), typeof(AudioSource));
         sound.Add<Bingo_script>().bingoSound = sound.audio;
         FlightTests.Lever(256);
         for (int i = 0; i < 200 && Fuel.timerGui > 5001; i++) UnityHost.Step();
         Assert.False(sound.audio.isPlaying || Fuel.timerGui > 5001);
-        UnityHost.Step(2);
+        UnityHost.Run(1.1f);
         Assert.True(sound.audio.isPlaying);
     }
 }

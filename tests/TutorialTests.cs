@@ -156,6 +156,7 @@ public class TutorialTests
         var radio = Scene.Obj("radio", default(Vector3), typeof(AudioSource)).Add<chatter_1>();
         radio.clip1 = new AudioClip();
         var cull = Scene.Obj("cockpitCamera", default(Vector3), typeof(Camera)).Add<layerCullDistances>();
+        var tail = heli.Child("tail_rotor").Add<tail_rot_angle>();
         Scene.Button("pause", .9f, .9f, typeof(Pause_script));
         UnityHost.Step();
         helicopter_script.rotor_Velocity = 0.3f; // the lever (paka) spins the rotor up
@@ -166,6 +167,7 @@ public class TutorialTests
         Assert.Equal(0, radio.audio.volume);
         Assert.Equal(1, heli.animation["rotorUp_off"].layer);
         foreach (var layer in new[] { 24, 29, 30, 31 }) Assert.Equal(500, cull.camera.layerCullDistances[layer]);
+        Assert.Equal(10, Quaternion.Angle(Quaternion.identity, tail.transform.rotation), 3);
         heli.transform.position = new Vector3(30, 40, 20);
         Flir_script.inThird = false; // cockpit view
         UnityHost.Step(2);
@@ -192,7 +194,7 @@ public class TutorialTests
         Assert.True(second.audio.isPlaying);
     }
 
-    // Test cameras: a held touch flies the camera forward; a two-finger spread moves the main camera and labels the touches.
+    // Test cameras: a held touch flies the camera forward; a two-finger spread moves the main camera from where the pinch began and labels the touches.
     [Fact]
     public void TouchCamerasMove()
     {
@@ -204,7 +206,10 @@ public class TutorialTests
         UnityHost.SetTouches(UnityHost.Touch(100, 100, TouchPhase.Stationary));
         UnityHost.Step();
         Assert.Equal(2, fly.transform.position.z, 3);
-        UnityHost.SetTouches(UnityHost.Touch(100, 100, TouchPhase.Moved), UnityHost.Touch(400, 500, TouchPhase.Moved));
+        UnityHost.SetTouches(UnityHost.Touch(100, 100, TouchPhase.Moved), UnityHost.Touch(400, 500));
+        UnityHost.Step();
+        Assert.Equal(0, cam.transform.position.z, 3);
+        UnityHost.SetTouches(UnityHost.Touch(100, 100, TouchPhase.Moved), UnityHost.Touch(700, 900, TouchPhase.Moved));
         UnityHost.Step();
         Assert.Equal(5, cam.transform.position.z, 3);
         Assert.Contains(UnityHost.drawn, d => "Touch#2".Equals(d.Value));

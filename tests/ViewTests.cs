@@ -81,7 +81,7 @@ public class ViewTests
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
-    // Job 12: dragging turns the cockpit view and HUD within limits, a double tap centres it; Center_Flir centres the FLIR.
+    // Job 12: dragging (one finger, or a second one beside the lever) turns the cockpit view and HUD within limits, a double tap centres it; Center_Flir centres the FLIR.
     [Fact]
     public void DraggingLooksAroundAndCentres()
     {
@@ -101,6 +101,11 @@ public class ViewTests
         UnityHost.Tap(568, 400);
         UnityHost.Step();
         Assert.Equal(0, Quaternion.Angle(Quaternion.identity, cockpit.transform.localRotation), 2);
+        var look = UnityHost.Touch(568, 400, TouchPhase.Moved);
+        look.deltaPosition = new Vector2(20, 0);
+        UnityHost.SetTouches(UnityHost.Touch(20, 300, TouchPhase.Stationary), look);
+        UnityHost.Step();
+        Assert.Equal(20, cockpit.transform.localEulerAngles.y, 2);
         Assert.False(centre.guiTexture.enabled);
         Tap(button);
         Drag(40, 0);
