@@ -227,7 +227,7 @@ public class Flir_script : UnityEngine.MonoBehaviour
 			else
 			{
 				this.disable_btn = false;
-				base.guiTexture.enabled = true;
+				base.guiTexture.enabled = !Pause_script.pauseValue && !helicopter_script.crashedHelicopter;
 			}
 		}
 	}

@@ -70,18 +70,19 @@ public class GUI_FLIR_tutorial : MonoBehaviour
                 StartCoroutine(Fade(0, 1, 2));
                 pause_camera_switch = true;
                 show = true;
+                StartCoroutine(Delay());
             }
         }
         if (show == temp_01)
             if (delayed == false)
             {
-                if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
+                if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition) && flir_gone == false)
                 {
+                    flir_gone = true;
 				 	StartCoroutine(Wait());
                 }				
-                StartCoroutine(Delay());
             }
-        if (delayed == temp_01)
+        if (delayed == temp_01 && flir_gone == false)
         {
             flir_gone = true;
             StartCoroutine(Fade(1, 0, 2));

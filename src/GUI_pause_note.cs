@@ -48,7 +48,9 @@ public class GUI_pause_note : MonoBehaviour
 
     public virtual IEnumerator Delay()
     {
-        yield return new WaitForSeconds(5f);
+        float end = Time.realtimeSinceStartup + 5f;
+        while (Time.realtimeSinceStartup < end) yield return null;
+        if (guiPauseNotePaused == false) yield break;
         Time.timeScale = 1f;
         guiTexture.enabled = false;
         guiPauseNotePaused = false;

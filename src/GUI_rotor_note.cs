@@ -39,6 +39,7 @@ public class GUI_rotor_note : MonoBehaviour
                 }
                 else
                 {
+                    if (guiTexture.enabled) guiRotor_clicked = false;
                     guiTexture.enabled = false;
                 }
                 if (helicopter_script.rotor_Velocity == 0.4f)

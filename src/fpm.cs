@@ -52,13 +52,10 @@ public class fpm : MonoBehaviour
 				GetComponent<Renderer>().material.color = Color.yellow;
 			}
 			
-			if(player.transform.eulerAngles.z != 0)
-			{
 				float _value_0 = player.transform.eulerAngles.z * 1;
 				Vector3 _eulerAngles_2 = transform.eulerAngles;
 				float _temp_0 = _eulerAngles_2.z = _value_0;
                 transform.eulerAngles = _eulerAngles_2;
-			}
 			
 			}
 			else

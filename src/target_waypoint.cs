@@ -432,13 +432,13 @@ public class target_waypoint : MonoBehaviour
 		if(helicopter_script.crashedHelicopter==debug)
 			GetComponent<Renderer>().material.color = Color.gray; 
 
-		if(HUD_color.hudColor==1)
+		else if(HUD_color.hudColor==1)
 			GetComponent<Renderer>().material.color = Color.green; 
 
-		if(HUD_color.hudColor==2)
+		else if(HUD_color.hudColor==2)
 			GetComponent<Renderer>().material.color = Color.red; 
 
-		if(HUD_color.hudColor==3)
+		else if(HUD_color.hudColor==3)
 			GetComponent<Renderer>().material.color = Color.yellow; 
 
 		if(!Mission_complete.missionComplete&&!Mission_failed.missionFailed)

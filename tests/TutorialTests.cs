@@ -73,9 +73,11 @@ public class TutorialTests
         Assert.True(GUI_rotor_note.guiRotor_note_cancel);
     }
 
-    // After the refuel note the FLIR tutorial fades in and holds the camera switch; a tap fades it out and removes it.
-    [Fact]
-    public void RefuelNoteThenFlirTutorial()
+    // After the refuel note the FLIR tutorial fades in and holds the camera switch; a tap, or 20 s, fades it out and removes it.
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void RefuelNoteThenFlirTutorial(bool tap)
     {
         Scene.New("Level_1");
         GameObject refuel = Note(typeof(NOTE_refuel)), flir = Note(typeof(GUI_FLIR_tutorial));
@@ -86,22 +88,25 @@ public class TutorialTests
         Assert.False(refuel.guiTexture.enabled);
         Assert.Equal(1, flir.guiTexture.color.a, 1);
         Assert.True(GUI_FLIR_tutorial.pause_camera_switch);
-        Scene.Tap(flir);
+        if (tap) Scene.Tap(flir);
+        else { UnityHost.Run(18); Assert.InRange(flir.guiTexture.color.a, .4f, .6f); }
         UnityHost.Run(2.2f);
         Assert.True(flir == null);
         Assert.False(GUI_FLIR_tutorial.pause_camera_switch);
     }
 
-    // In Nevada1 the pause note stops time until a tap.
-    [Fact]
-    public void PauseNoteHoldsTimeUntilATap()
+    // In Nevada1 the pause note stops time until a tap, or for 5 s with the tutorial off.
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void PauseNoteHoldsTimeUntilATap(bool tutorial)
     {
         Scene.New("Nevada1");
-        Tutorial();
+        if (tutorial) Tutorial();
         var note = Note(typeof(GUI_pause_note));
         UnityHost.Run(1);
-        Assert.True(note.guiTexture.enabled && Time.timeScale == 0);
-        UnityHost.Tap(10, 10);
+        Assert.True(note.guiTexture.enabled == tutorial && Time.timeScale == 0);
+        if (tutorial) UnityHost.Tap(10, 10); else UnityHost.Run(4.5f);
         Assert.False(note.guiTexture.enabled);
         Assert.Equal(1, Time.timeScale);
     }

@@ -12,6 +12,7 @@ namespace UnityEngine
         public static float fixedDeltaTime { get { return UnityHost.frameTime; } }
         public static float time { get; internal set; }
         public static float timeScale = 1;
+        public static float realtimeSinceStartup { get; internal set; }
         internal static float levelStart;
         public static float timeSinceLevelLoad { get { return time - levelStart; } }
     }

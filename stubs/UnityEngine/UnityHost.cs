@@ -81,6 +81,7 @@ namespace UnityEngine
             float dt = frameTime * Time.timeScale;
             Time.deltaTime = dt;
             Time.time += dt;
+            Time.realtimeSinceStartup += frameTime;
             WakeAll();
             // Fixed steps of Time.fixedDeltaTime in scaled time, as many as the frame's time holds.
             for (fixedTime += dt; fixedTime >= Time.fixedDeltaTime - 1e-6f; fixedTime -= Time.fixedDeltaTime)
