@@ -8,10 +8,11 @@ public class Destruct : MonoBehaviour {
 	public GameObject vrak_Prefab;
 	
 	public int health = 20;
+	int startHealth;
 	
 	public static int respawnTime = 240;
 	
-	public static bool getHit;
+	public bool getHit;
 	
 	public GameKitXT csScript;
 	
@@ -29,6 +30,7 @@ public class Destruct : MonoBehaviour {
 		
 		
 		achievement_audio = GameObject.Find("_Achievements");
+		startHealth = health;
 		
 		int destroyed =  PlayerPrefs.GetInt("carrier_destroyed_vehicles");
 		
@@ -95,7 +97,7 @@ public class Destruct : MonoBehaviour {
 		{
 			getHit = true;
 			StartCoroutine(Respawn());
-			health = 3;
+			health = startHealth;
 		}
 		
 		if(target_waypoint.missionNr == 2 && getHit == true)

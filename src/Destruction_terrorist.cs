@@ -59,9 +59,11 @@ public class Destruction_terrorist : MonoBehaviour {
 			coll.enabled = false;
 			
 			Destroy(rigidbody);
+			
+			destroyed = true;
 		}
 		
-		if(collision.relativeVelocity.magnitude > 1)
+		else if(collision.relativeVelocity.magnitude > 1)
 		{
 			audio.Play();
 			
@@ -73,6 +75,8 @@ public class Destruction_terrorist : MonoBehaviour {
 			coll.enabled = false;
 			
 			Destroy(rigidbody);
+			
+			destroyed = true;
 		}
 		
 		

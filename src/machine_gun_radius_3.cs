@@ -28,7 +28,7 @@ public class machine_gun_radius_3 : MonoBehaviour {
 	void OnTriggerExit (Collider other){
 	
 		
-		if(other.gameObject == player){
+		if(other.gameObject == player || other.gameObject == wingman){
 			inRadius = false;
 		}
 	

@@ -38,6 +38,8 @@ public class raketomet_rotation : MonoBehaviour
 					}
 				}
 			}
+			if(!closest)
+				return;
 			rocket_target = closest.transform;
 
 			Quaternion rkRotation ;

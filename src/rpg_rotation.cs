@@ -37,6 +37,8 @@ public class rpg_rotation : MonoBehaviour
 					}
 				}
 			}
+			if(!closest)
+				return;
 			rocket_target = closest.transform;
 
 			Quaternion rkRotation ;

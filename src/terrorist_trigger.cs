@@ -11,6 +11,7 @@ public class terrorist_trigger : MonoBehaviour
 		if(other.gameObject.name=="machine_gun_bullet(Clone)"||other.gameObject.name=="machine_gun_bullet"||other.gameObject.name=="machine_gun_bullet_UH60(Clone)"||other.gameObject.name=="machine_gun_bullet_UH60"||other.gameObject.name=="missile(Clone)"||other.gameObject.name=="missile"||other.gameObject.name=="hydra(Clone)"||other.gameObject.name=="hydra"||other.gameObject.name=="AS_Bullet(Clone)")
 		{
 			anim.SetBool("down",true);
+			StopAllCoroutines();
 			StartCoroutine(Delay());
 		}
 	}

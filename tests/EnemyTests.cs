@@ -115,7 +115,8 @@ public class EnemyTests
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
-    // Issue 6: of three objects tagged Player at 10, 5 and 7 m, the launcher turns to and fires at the one at 5 m.
+    // Issue 6: of three objects tagged Player at 10, 5 and 7 m, the launcher turns to and fires at the one at 5 m;
+    // once the helicopter has crashed it looks for none.
     [Theory]
     [InlineData(typeof(raketomet_rotation), typeof(rocket_radius))]
     [InlineData(typeof(rpg_rotation), typeof(rpg_radius))]
@@ -137,6 +138,10 @@ public class EnemyTests
         Assert.Same(near.transform, kind.GetField("rocket_target").GetValue(null));
         Assert.NotNull(GameObject.Find("rocket(Clone)"));
         Assert.True(incoming_missile.showNote);
+        Assert.Empty(UnityHost.loggedExceptions);
+
+        helicopter_script.crashedHelicopter = true;
+        UnityHost.Step();
         Assert.Empty(UnityHost.loggedExceptions);
     }
 }

@@ -255,4 +255,21 @@ public class WeaponTests
         Assert.True(car.renderer.enabled);
         Assert.False(car.collider.isTrigger);
     }
+
+    // In mission 2 the destroyed vehicle stops its tweens; the others drive on.
+    [Fact]
+    public void InMission2OnlyTheDestroyedVehicleStops()
+    {
+        Scene.New();
+        target_waypoint.missionNr = 2;
+        var car = Target(typeof(Destruct), true);
+        var other = Target(typeof(Destruct), true);
+        other.transform.position = new Vector3(20, 0, 20);
+        car.Add<iTween>();
+        other.Add<iTween>();
+        UnityEngine.Object.Instantiate(HeliLevel.Prefab("missile").Body(new Vector3(0, 0, 100), Vector3.one));
+        UnityHost.Run(.5f);
+        Assert.True(car.GetComponent<iTween>() == null);
+        Assert.NotNull(other.GetComponent<iTween>());
+    }
 }

@@ -231,6 +231,7 @@ namespace UnityEngine
         {
             return StartCoroutine((IEnumerator)UnityHost.Call(this, methodName, value, false));
         }
+        public void StopAllCoroutines() { foreach (var c in UnityHost.coroutines) if (c.owner == this) c.done = true; }
         public void Invoke(string methodName, float time)
         {
             UnityHost.invokes.Add(new KeyValuePair<float, Action>(Time.time + time, () => UnityHost.Call(this, methodName, null)));
