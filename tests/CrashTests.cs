@@ -13,14 +13,14 @@ public class CrashTests
         return over;
     }
 
-    // Job 8: a crash shows game over after 2 s; a tap loads temp_scene, which loads the level again showing its progress.
+    // A crash shows game over after 2 s; a tap loads temp_scene, which loads the level again showing its progress.
     [Fact]
     public void GameOverTapReloadsTheLevelThroughTempScene()
     {
         var tex = new Texture2D("game_over");
         var over = GameOver(tex);
         UnityHost.levelBuilder = name => { if (name == "temp_scene") Scene.Obj("loader").Add<temp_scene>(); };
-        helicopter_script.crashedHelicopter = true; // as a rotor hit sets it (job 10)
+        helicopter_script.crashedHelicopter = true; // as a rotor hit sets it
         UnityHost.Run(1.9f);
         Assert.False(over.guiTexture.enabled);
         UnityHost.Run(0.2f);
@@ -41,7 +41,7 @@ public class CrashTests
     public void NoRestartWithoutCrashOrOffTheScreen(bool crashed, float offset)
     {
         var over = GameOver(null);
-        helicopter_script.crashedHelicopter = crashed; // as a rotor hit sets it (job 10)
+        helicopter_script.crashedHelicopter = crashed; // as a rotor hit sets it
         UnityHost.Run(2.1f);
         Assert.Equal(crashed, over.guiTexture.enabled);
         var c = Scene.Centre(over);
@@ -73,7 +73,7 @@ public class CrashTests
 
     static void FlyTo(float x) { heli.transform.position = new Vector3(x, 0, 0); UnityHost.Step(2); }
 
-    // Job 9: leaving the area sounds the alarm and shows the return warning; back inside hides it; leaving the outer area is game over.
+    // Leaving the area sounds the alarm and shows the return warning; back inside hides it; leaving the outer area is game over.
     [Fact]
     public void LeavingTheAreaWarnsAndLeavingTheOuterAreaEndsTheGame()
     {
@@ -151,7 +151,7 @@ public class CrashTests
         return b.audio;
     }
 
-    // Job 10: hits lower the rotor's health; at 0 the helicopter crashes, the wreck shows with its sound, the hull goes.
+    // Hits lower the rotor's health; at 0 the helicopter crashes, the wreck shows with its sound, the hull goes.
     [Fact]
     public void RotorHitsCrashTheHelicopter()
     {

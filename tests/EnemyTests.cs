@@ -26,7 +26,7 @@ public class EnemyTests
         return gun;
     }
 
-    // Job 23: the player in range -> the gun turns to it and fires 1 s bursts every 4 s.
+    // The player in range -> the gun turns to it and fires 1 s bursts every 4 s.
     [Fact]
     public void EnemyGunTurnsToThePlayerInRangeAndFiresBursts()
     {
@@ -75,7 +75,7 @@ public class EnemyTests
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
-    // Job 24: in range the launcher turns to the player and fires a homing rocket with the warning; a rotor hit crashes.
+    // In range the launcher turns to the player and fires a homing rocket with the warning; a rotor hit crashes.
     [Fact]
     public void RocketLauncherFiresAHomingRocketThatCrashesTheHelicopter()
     {
@@ -115,7 +115,7 @@ public class EnemyTests
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
-    // Issue 6: of three objects tagged Player at 10, 5 and 7 m, the launcher turns to and fires at the one at 5 m;
+    // Of three objects tagged Player at 10, 5 and 7 m, the launcher turns to and fires at the one at 5 m;
     // once the helicopter has crashed it looks for none.
     [Theory]
     [InlineData(typeof(raketomet_rotation), typeof(rocket_radius))]

@@ -3,7 +3,7 @@ using Xunit;
 
 public class EngineTests
 {
-    // Job 1: with the lever low, a tap turns the engine off and back on.
+    // With the lever low, a tap turns the engine off and back on.
     [Fact]
     public void EngineButtonStopsAndRestartsTheRotor()
     {

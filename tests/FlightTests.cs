@@ -40,7 +40,7 @@ public class FlightTests
         UnityHost.Step();
     }
 
-    // Job 2: the lever sets the rotor; above hover the helicopter climbs and the gauges show it.
+    // The lever sets the rotor; above hover the helicopter climbs and the gauges show it.
     [Fact]
     public void CollectiveLeverSetsRotorAndClimbs()
     {
@@ -60,7 +60,7 @@ public class FlightTests
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
-    // Job 3: holding a pedal turns the heading; in FLIR the pedals hide and do nothing.
+    // Holding a pedal turns the heading; in FLIR the pedals hide and do nothing.
     [Fact]
     public void PedalsTurnTheHeadingHiddenInFlir()
     {
@@ -80,7 +80,7 @@ public class FlightTests
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
-    // Job 4: tilting pitches, rolls and moves the helicopter (speed gauge); Calibrate takes the tilt as level.
+    // Tilting pitches, rolls and moves the helicopter (speed gauge); Calibrate takes the tilt as level.
     [Fact]
     public void TiltMovesTheHelicopterAndCalibrateLevelsIt()
     {

@@ -19,7 +19,7 @@ public class FuelTests
         return heli;
     }
 
-    // Job 5: a tap pauses (time stops, objective shown, lever and pedals hidden); a tap again resumes.
+    // A tap pauses (time stops, objective shown, lever and pedals hidden); a tap again resumes.
     [Fact]
     public void PauseStopsTimeAndHidesTheControls()
     {
@@ -43,7 +43,7 @@ public class FuelTests
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
-    // Job 6: an idle rotor burns nothing, a running one burns fuel, the bingo note shows at 20 %, an empty tank spools the rotor down to 0.
+    // An idle rotor burns nothing, a running one burns fuel, the bingo note shows at 20 %, an empty tank spools the rotor down to 0.
     [Fact]
     public void RotorBurnsFuelUntilTheEmptyTankStopsIt()
     {
@@ -73,7 +73,7 @@ public class FuelTests
         return before - Fuel.timerGui;
     }
 
-    // Job 7: on the pad the refuel button shows and a tap fills the tank; off the pad it hides, and the same rotor burns as before.
+    // On the pad the refuel button shows and a tap fills the tank; off the pad it hides, and the same rotor burns as before.
     [Fact]
     public void RefuelButtonOnThePadFillsTheTank()
     {

@@ -60,7 +60,7 @@ public class MapTests
         return cam;
     }
 
-    // Job 16: the map button shows the map and its zoom buttons; zoom changes the minimap by 500; the radar zone.
+    // The map button shows the map and its zoom buttons; zoom changes the minimap by 500; the radar zone.
     [Fact]
     public void MapButtonShowsTheMapWhoseButtonsZoomTheMinimap()
     {
@@ -122,7 +122,7 @@ public class MapTests
         return go;
     }
 
-    // Job 17: the marker is drawn where the current waypoint is on screen, then on the next one.
+    // The marker is drawn where the current waypoint is on screen, then on the next one.
     [Fact]
     public void WaypointMarkerIsDrawnOnTheCurrentWaypoint()
     {

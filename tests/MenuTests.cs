@@ -13,7 +13,7 @@ public class MenuTests
         UnityHost.Step();
     }
 
-    // Job 28: free flight starts the tutorial flags; Missions loads the missions level, where two swipes pick mission 2 and Simulation sets code 12.
+    // Free flight starts the tutorial flags; Missions loads the missions level, where two swipes pick mission 2 and Simulation sets code 12.
     [Fact]
     public void MenusPickAndStartAMission()
     {
@@ -68,7 +68,7 @@ public class MenuTests
         Assert.Equal(code, Mission1.mission);
     }
 
-    // Job 29: each icon opens its page.
+    // Each icon opens its page.
     [Fact]
     public void IconsOpenTheirPages()
     {
@@ -84,7 +84,7 @@ public class MenuTests
         }
     }
 
-    // Job 30: the restart loader (temp_scene) loads the level Menu_controls.temp_load names and shows its progress.
+    // The restart loader (temp_scene) loads the level Menu_controls.temp_load names and shows its progress.
     [Fact]
     public void RestartLoaderLoadsTheLevel()
     {
@@ -113,7 +113,7 @@ public class MenuTests
         Assert.True(loader == null);
     }
 
-    // Job 31: the menu's music object lives on in the missions level, whose own copy is removed; each start is counted.
+    // The menu's music object lives on in the missions level, whose own copy is removed; each start is counted.
     [Fact]
     public void MusicLivesOnAndStartsAreCounted()
     {

@@ -52,7 +52,7 @@ public class MissionTests
 
     static float MarkX(Texture mark) { return UnityHost.drawn.Where(d => mark.Equals(d.Value)).Select(d => d.Key.x).DefaultIfEmpty(-1).First(); }
 
-    // Job 25: a bullet kills a lying terrorist, a machine gun burst knocks another down until he stands up, the radius spots the player.
+    // A bullet kills a lying terrorist, a machine gun burst knocks another down until he stands up, the radius spots the player.
     [Fact]
     public void TerroristsDieFallAndSpotThePlayer()
     {
@@ -118,7 +118,7 @@ public class MissionTests
         Assert.Equal(speed == 0, smoke == null);
     }
 
-    // Job 26: rescue mission 9: the marker moves on to the base once the rescue zone is reached, landing on the pad completes it.
+    // Rescue mission 9: the marker moves on to the base once the rescue zone is reached, landing on the pad completes it.
     [Fact]
     public void RescueThenPadCompletesMission9()
     {
@@ -169,7 +169,7 @@ public class MissionTests
         return crew;
     }
 
-    // Job 27: landing on the ship before its crew is dead fails the mission and crashes the helicopter.
+    // Landing on the ship before its crew is dead fails the mission and crashes the helicopter.
     [Fact]
     public void LandingOnAnArmedShipFails()
     {

@@ -8,7 +8,7 @@ public class TutorialTests
     static GameObject Note(Type t, float vx = .4f) { return Scene.Button(t.Name, vx, .5f, t); }
     static void Tutorial() { Scene.Obj("tutorial").Add<Tutorial>(); }
 
-    // Job 32: the flight notes show in turn, each 2-3 s after the one before has gone, for 7 s.
+    // The flight notes show in turn, each 2-3 s after the one before has gone, for 7 s.
     [Fact]
     public void TutorialNotesShowInTurn()
     {
@@ -111,7 +111,7 @@ public class TutorialTests
         Assert.Equal(1, Time.timeScale);
     }
 
-    // Job 33: on an iPad 2 the FLIR centre, heading frame, controls card and menu buttons take their iPad 2 sizes.
+    // On an iPad 2 the FLIR centre, heading frame, controls card and menu buttons take their iPad 2 sizes.
     [Fact]
     public void IPad2LaysOutTheButtons()
     {
@@ -139,7 +139,7 @@ public class TutorialTests
         Assert.Equal(w == 1136, strip.guiTexture.enabled);
     }
 
-    // Job 34: a low rotor in third person raises dust; cockpit point and FLIR camera follow, the chase camera looks at the helicopter, chatter only in the cockpit.
+    // A low rotor in third person raises dust; cockpit point and FLIR camera follow, the chase camera looks at the helicopter, chatter only in the cockpit.
     [Fact]
     public void EffectsAndFollowersTrackTheHelicopter()
     {

@@ -49,7 +49,7 @@ public class ViewTests
         UnityHost.Step();
     }
 
-    // Job 11: the camera button cycles third person -> cockpit -> FLIR -> third person; a crash forces third person.
+    // The camera button cycles third person -> cockpit -> FLIR -> third person; a crash forces third person.
     [Fact]
     public void CameraButtonCyclesTheViews()
     {
@@ -74,14 +74,14 @@ public class ViewTests
         Assert.True(third.active && third.camera.enabled && !cockpit.active && !flir.active && skies[0].active);
         Assert.Equal(1f, AudioListener.volume, 3);
         Tap(button);
-        helicopter_script.crashedHelicopter = true; // as a rotor hit sets it (job 10)
+        helicopter_script.crashedHelicopter = true; // as a rotor hit sets it
         UnityHost.Step();
         Assert.True(third.active && !cockpit.active && !model.active && Flir_script.inThird);
         Assert.False(button.guiTexture.enabled);
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
-    // Job 12: dragging (one finger, or a second one beside the lever) turns the cockpit view and HUD within limits, a double tap centres it; Center_Flir centres the FLIR.
+    // Dragging (one finger, or a second one beside the lever) turns the cockpit view and HUD within limits, a double tap centres it; Center_Flir centres the FLIR.
     [Fact]
     public void DraggingLooksAroundAndCentres()
     {
@@ -141,7 +141,7 @@ public class ViewTests
     static void FlirLevel()
     {
         Level();
-        flir.transform.localRotation = Quaternion.Euler(0, 30, 0); // as looking around leaves it (job 12)
+        flir.transform.localRotation = Quaternion.Euler(0, 30, 0); // as looking around leaves it
         fov = Scene.Button("fov", 0.8f, 0.5f);
         var f = fov.Add<Flir_fov>(); f.flir_camera = flir.camera; f.fov_btn = new Texture2D("fov");
         hot = Scene.Button("bhot", 0.8f, 0.3f);
@@ -160,7 +160,7 @@ public class ViewTests
         UnityHost.Step();
     }
 
-    // Job 13: in FLIR the zoom and hot buttons and labels show, heading tape and compass follow the view; all go outside.
+    // In FLIR the zoom and hot buttons and labels show, heading tape and compass follow the view; all go outside.
     [Fact]
     public void FlirControlsAndHeading()
     {
@@ -227,7 +227,7 @@ public class ViewTests
         Tap(button);
     }
 
-    // Job 14: in the cockpit the ladder scrolls with pitch, ladder and marker follow roll, in the HUD colour.
+    // In the cockpit the ladder scrolls with pitch, ladder and marker follow roll, in the HUD colour.
     [Fact]
     public void HudFollowsPitchAndRoll()
     {
@@ -256,7 +256,7 @@ public class ViewTests
         Assert.Equal(-offset, ladder.renderer.material.textureOffsets["_MainTex"].y, 3);
     }
 
-    // Job 15: the gun camera button toggles the gun camera; a crash turns it off and hides the button.
+    // The gun camera button toggles the gun camera; a crash turns it off and hides the button.
     [Fact]
     public void GunCameraButtonToggles()
     {
@@ -271,7 +271,7 @@ public class ViewTests
         Tap(b);
         Assert.False(gun.active);
         Tap(b);
-        helicopter_script.crashedHelicopter = true; // as a rotor hit sets it (job 10)
+        helicopter_script.crashedHelicopter = true; // as a rotor hit sets it
         UnityHost.Step(2);
         Assert.False(gun.active);
         Assert.False(b.guiTexture.enabled);

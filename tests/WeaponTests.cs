@@ -37,7 +37,7 @@ public class WeaponTests
         return views;
     }
 
-    // Job 18 (issue 6): in the FLIR aimed at an enemy, a tap on the crosshair locks it, marks it and readies the Hellfire.
+    // In the FLIR aimed at an enemy, a tap on the crosshair locks it, marks it and readies the Hellfire.
     [Fact]
     public void TapOnTheCrosshairLocksTheEnemyInTheFlir()
     {
@@ -72,7 +72,7 @@ public class WeaponTests
         Assert.DoesNotContain(UnityHost.drawn, d => d.Value == mark);
     }
 
-    // Job 19: with a lock a tap fires one missile from the helicopter with its sound; the next only after it is gone.
+    // With a lock a tap fires one missile from the helicopter with its sound; the next only after it is gone.
     [Fact]
     public void HellfireFiresOneMissileAtATimeOnlyWithALock()
     {
@@ -113,7 +113,7 @@ public class WeaponTests
         Assert.Equal(count, Create_missile.helfire_number);
     }
 
-    // Job 20: holding the fire button fires pairs of bullets with force, one less of 2000 for each.
+    // Holding the fire button fires pairs of bullets with force, one less of 2000 for each.
     [Fact]
     public void HoldingTheFireButtonFiresBulletPairs()
     {
@@ -140,7 +140,7 @@ public class WeaponTests
         Assert.Empty(UnityHost.loggedExceptions);
     }
 
-    // Job 21: a sniper shot at a terrorist 805 m away kills it after the bullet's one second of flight.
+    // A sniper shot at a terrorist 805 m away kills it after the bullet's one second of flight.
     [Fact]
     public void SniperShotKillsTheTerroristAfterTheBulletsFlight()
     {
@@ -193,7 +193,7 @@ public class WeaponTests
         return target;
     }
 
-    // Job 22: the Hellfire destroys the locked tank: explosion and wreck spawn, the kill is counted, the lock moves on.
+    // The Hellfire destroys the locked tank: explosion and wreck spawn, the kill is counted, the lock moves on.
     [Fact]
     public void HellfireDestroysTheLockedTankAndTheLockMovesOn()
     {
