@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class Create_missile : MonoBehaviour
@@ -146,7 +145,7 @@ public class Create_missile : MonoBehaviour
 							{
 								Create_missile.helfire_number--;
 							}
-							if (Extensions.get_length(target_helfires.mytargets) > 0 && !Create_missile.justFired)
+							if (target_helfires.mytargets.Length > 0 && !Create_missile.justFired)
 							{
 								UnityEngine.Object.Instantiate(projectile, this.playerHelicopter.transform.position, this.playerHelicopter.transform.rotation);
 								base.audio.Play();

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using UnityEngine;
 
-using UnityScript.Lang;
-
 [Serializable]
 public class GUI_return : MonoBehaviour
 {
