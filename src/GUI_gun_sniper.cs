@@ -10,7 +10,7 @@ public class GUI_gun_sniper : MonoBehaviour
 
     public virtual void Start()
     {
-        if (UnityEngine.Screen.width > 2000)
+        if (Screen.width > 2000)
         {
             Rect rect = guiTexture.pixelInset;
             rect.width = 184f;
@@ -19,7 +19,7 @@ public class GUI_gun_sniper : MonoBehaviour
             rect.height = 130f;
             guiTexture.pixelInset = rect;
         }
-        else if (UnityEngine.Screen.width == 0x470)
+        else if (Screen.width == 1136)
         {
             Rect rect2 = guiTexture.pixelInset;
             rect2.x = -19f;
@@ -34,7 +34,7 @@ public class GUI_gun_sniper : MonoBehaviour
             rect2.height = 75f;
             guiTexture.pixelInset = rect2;
         }
-        else if (UnityEngine.Screen.width == 960)
+        else if (Screen.width == 960)
         {
             Rect rect3 = guiTexture.pixelInset;
             rect3.width = 110f;

@@ -16,7 +16,7 @@ public class GUI_map_note : MonoBehaviour
 
     public virtual void Start()
     {
-        if (UnityEngine.Screen.width > 2000)
+        if (Screen.width > 2000)
         {
             Rect rect = guiTexture.pixelInset;
             rect.x = -512f;
@@ -31,7 +31,7 @@ public class GUI_map_note : MonoBehaviour
             rect.height = 512f;
             guiTexture.pixelInset = rect;
         }
-        else if (UnityEngine.Screen.width < 0x7d0)
+        else if (Screen.width < 2000)
         {
             Rect rect2 = guiTexture.pixelInset;
             rect2.x = -256f;

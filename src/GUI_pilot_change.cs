@@ -15,7 +15,7 @@ public class GUI_pilot_change : MonoBehaviour
 
     public virtual void Start()
     {
-        if (UnityEngine.Screen.width > 2000)
+        if (Screen.width > 2000)
         {
             Rect rect = guiTexture.pixelInset;
             rect.width = 160f;
@@ -24,7 +24,7 @@ public class GUI_pilot_change : MonoBehaviour
             rect.height = 160f;
             guiTexture.pixelInset = rect;
         }
-        else if (UnityEngine.Screen.width == 0x400)
+        else if (Screen.width == 1024)
         {
             Rect rect2 = guiTexture.pixelInset;
             rect2.width = 80f;

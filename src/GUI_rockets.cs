@@ -11,7 +11,7 @@ public class GUI_rockets : MonoBehaviour
 
     public virtual void Start()
     {
-        if (UnityEngine.Screen.width > 2000)
+        if (Screen.width > 2000)
         {
             Rect rect = guiTexture.pixelInset;
             rect.width = 188f;
@@ -20,7 +20,7 @@ public class GUI_rockets : MonoBehaviour
             rect.height = 124f;
             guiTexture.pixelInset = rect;
         }
-        else if (UnityEngine.Screen.width == 0x470)
+        else if (Screen.width == 1136)
         {
             Rect rect2 = guiTexture.pixelInset;
             rect2.x = -19f;
@@ -35,7 +35,7 @@ public class GUI_rockets : MonoBehaviour
             rect2.height = 75f;
             guiTexture.pixelInset = rect2;
         }
-        else if (UnityEngine.Screen.width == 960)
+        else if (Screen.width == 960)
         {
             Rect rect3 = guiTexture.pixelInset;
             rect3.width = 110f;

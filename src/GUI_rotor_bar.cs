@@ -8,27 +8,27 @@ public class GUI_rotor_bar : MonoBehaviour
 
     public virtual void Start()
     {
-        if (UnityEngine.Screen.width == 0xa00)
+        if (Screen.width == 2560)
         {
             guiTexture.pixelInset = new Rect(0f, 0f, 6f, 1000f);
         }
-        else if (UnityEngine.Screen.width == 0x780)
+        else if (Screen.width == 1920)
         {
             guiTexture.pixelInset = new Rect(0f, 0f, 3f, 700f);
         }
-        else if (UnityEngine.Screen.width == 0x500)
+        else if (Screen.width == 1280)
         {
             guiTexture.pixelInset = new Rect(0f, 0f, 3f, 500f);
         }
-        else if (UnityEngine.Screen.width == 0x5a0)
+        else if (Screen.width == 1440)
         {
             guiTexture.pixelInset = new Rect(0f, 0f, 3f, 450f);
         }
-        else if (UnityEngine.Screen.width == 0x400)
+        else if (Screen.width == 1024)
         {
             guiTexture.pixelInset = new Rect(0f, 0f, 3f, 400f);
         }
-        else if (UnityEngine.Screen.width < 0x400)
+        else if (Screen.width < 1024)
         {
             guiTexture.pixelInset = new Rect(0f, 0f, 3f, 380f);
         }

@@ -24,23 +24,23 @@ public class GUI_tail_rotor_negative : MonoBehaviour
 
     public virtual void Start()
     {
-        if (UnityEngine.Screen.width == 0xa00)
+        if (Screen.width == 2560)
         {
             guiTexture.pixelInset = new Rect(0f, 0f, 400f, 256f);
         }
-        else if (UnityEngine.Screen.width == 0x780)
+        else if (Screen.width == 1920)
         {
             guiTexture.pixelInset = new Rect(0f, 0f, 320f, 180f);
         }
-        else if (UnityEngine.Screen.width == 0x500)
+        else if (Screen.width == 1280)
         {
             guiTexture.pixelInset = new Rect(0f, 0f, 200f, 128f);
         }
-        else if (UnityEngine.Screen.width == 0x5a0)
+        else if (Screen.width == 1440)
         {
             guiTexture.pixelInset = new Rect(0f, 0f, 200f, 128f);
         }
-        else if (UnityEngine.Screen.width == 0x400)
+        else if (Screen.width == 1024)
         {
             guiTexture.pixelInset = new Rect(0f, 0f, 200f, 128f);
         }
