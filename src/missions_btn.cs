@@ -5,11 +5,11 @@ public class missions_btn : UnityEngine.MonoBehaviour
 {
     public UnityEngine.Texture2D simulation;
     public UnityEngine.Texture2D simulation_tapped;
-    [NonSerializedAttribute]
+    [NonSerialized]
     public static bool flySimulation;
-    [NonSerializedAttribute]
+    [NonSerialized]
     public static bool ready;
-    [NonSerializedAttribute]
+    [NonSerialized]
     public static bool inMissions;
     public missions_btn()
     {

@@ -4,7 +4,7 @@ using System;
 public class most_vip : UnityEngine.MonoBehaviour
 {
     public UnityEngine.GameObject[] enemy;
-    [NonSerializedAttribute]
+    [NonSerialized]
     public static bool splneno;
     public most_vip()
     {

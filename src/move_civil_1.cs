@@ -31,7 +31,7 @@ public class move_civil_1 : UnityEngine.MonoBehaviour
 
     public void LateUpdate()
     {
-        if (this.die_played) this.StartCoroutine_Auto(this.Delay());
+        if (this.die_played) this.StartCoroutine(this.Delay());
     }
 
     public System.Collections.IEnumerator Delay()

@@ -33,7 +33,7 @@ public class move_terrorist_2 : UnityEngine.MonoBehaviour
 
     public void LateUpdate()
     {
-        if (this.die_played) this.StartCoroutine_Auto(this.Delay());
+        if (this.die_played) this.StartCoroutine(this.Delay());
     }
 
     public System.Collections.IEnumerator Delay()

@@ -28,7 +28,7 @@ public class move_terrorist_4 : UnityEngine.MonoBehaviour
 
     public void LateUpdate()
     {
-        if (this.die_played) this.StartCoroutine_Auto(this.Delay());
+        if (this.die_played) this.StartCoroutine(this.Delay());
     }
 
     public System.Collections.IEnumerator Delay()

@@ -3,7 +3,7 @@ using System;
 [Serializable]
 public class music : UnityEngine.MonoBehaviour
 {
-    [NonSerializedAttribute]
+    [NonSerialized]
     private static music instance;
     public music()
     {

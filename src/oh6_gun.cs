@@ -6,7 +6,7 @@ public class oh6_gun : UnityEngine.MonoBehaviour
     public UnityEngine.Transform bulletPrefab;
     public UnityEngine.Transform machine_gun_effect;
     public int savedTime;
-    [NonSerializedAttribute]
+    [NonSerialized]
     public static int bullet_amount;
     public float fireRate;
     private float nextFire;

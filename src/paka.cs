@@ -7,10 +7,10 @@ public class paka : UnityEngine.MonoBehaviour
     public float forwardForce;
     public UnityEngine.Transform guiSpeedElement;
     private float normalizedSpeed;
-    [NonSerializedAttribute]
+    [NonSerialized]
     public static float hodnota;
     public bool rotationTurningOff;
-    [NonSerializedAttribute]
+    [NonSerialized]
     public static bool touched;
     public paka()
     {
@@ -115,9 +115,9 @@ public class paka : UnityEngine.MonoBehaviour
             }
 
             paka.hodnota = this.normalizedSpeed;
-            if (!engine_button.starting) helicopter_script.rotor_Velocity = paka.hodnota; else this.StartCoroutine_Auto(this.SlowUp());
+            if (!engine_button.starting) helicopter_script.rotor_Velocity = paka.hodnota; else this.StartCoroutine(this.SlowUp());
         }
-        else if (!(helicopter_script.rotor_Velocity <= 0)) this.StartCoroutine_Auto(this.SlowDown());
+        else if (!(helicopter_script.rotor_Velocity <= 0)) this.StartCoroutine(this.SlowDown());
     }
 
     public System.Collections.IEnumerator SlowDown()

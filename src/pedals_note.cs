@@ -5,7 +5,7 @@ public class pedals_note : UnityEngine.MonoBehaviour
 {
     public UnityEngine.Texture2D ada;
     public bool pedals_note_show;
-    [NonSerializedAttribute]
+    [NonSerialized]
     public static bool pedals_note_gone;
     public pedals_note()
     {
@@ -24,8 +24,8 @@ public class pedals_note : UnityEngine.MonoBehaviour
         {
             if (tilt_note_side.tilt_side_note_gone)
             {
-                this.StartCoroutine_Auto(this.Delay());
-                if (this.pedals_note_show) this.StartCoroutine_Auto(this.PedalsNoteTurnOff());
+                this.StartCoroutine(this.Delay());
+                if (this.pedals_note_show) this.StartCoroutine(this.PedalsNoteTurnOff());
             }
         }
         else this.guiTexture.enabled = false;

@@ -3,7 +3,7 @@ using System;
 [Serializable]
 public class radar_zoom : UnityEngine.MonoBehaviour
 {
-    [NonSerializedAttribute]
+    [NonSerialized]
     public static bool zoomIn;
     public radar_zoom()
     {
