@@ -15,38 +15,36 @@ public class GUI_FLIR_tutorial : MonoBehaviour
     public static bool pause_camera_switch;
     public virtual void Start()
     {
-        float temp_01;
-        temp_01 = guiTexture.pixelInset.width;
-
-        float temp_02;
-        temp_02 = guiTexture.pixelInset.height;
+        float width = guiTexture.pixelInset.width;
+        float height = guiTexture.pixelInset.height;
 
         //if Retina iPad
         if (Screen.width > 2000)
         {                
-            float temp_03 = temp_01 * 2;
-            Rect temp_11 = guiTexture.pixelInset; float temp_12 = temp_11.width = temp_03; guiTexture.pixelInset = temp_11;
-            float temp_04 = temp_02 * 2;
-            Rect temp_13 = guiTexture.pixelInset; float temp_14 = temp_13.height = temp_04; guiTexture.pixelInset = temp_13;
+            Rect inset = guiTexture.pixelInset;
+            inset.width = width * 2;
+            inset.height = height * 2;
+            guiTexture.pixelInset = inset;
         }	
 
         //if iPhone5
         if (Screen.width == 1136)
         {
-            float temp_05 = temp_01 * 1;
-            Rect temp_15 = guiTexture.pixelInset; float temp_16 = temp_15.width = temp_05; guiTexture.pixelInset = temp_15;
-            float temp_06 = temp_02 * 1;
-            Rect temp_17 = guiTexture.pixelInset; float temp_18 = temp_17.height = temp_06; guiTexture.pixelInset = temp_17;
+            Rect inset = guiTexture.pixelInset;
+            inset.width = width * 1;
+            inset.height = height * 1;
+            guiTexture.pixelInset = inset;
 
-			float temp_07 = 0.15f;
-			Vector3 temp_19 = transform.position;  float temp_20 = temp_19.x = temp_07; transform.position = temp_19;
-			float temp_08 = 0.05f;
-			Vector3 temp_21 = transform.position;  float temp_22 = temp_21.y = temp_08; transform.position = temp_21;
+			Vector3 position = transform.position;
+			position.x = 0.15f;
+			position.y = 0.05f;
+			transform.position = position;
         }	
 
         guiTexture.texture = tex;
-        float temp_09 = 0;
-        Color temp_23 = guiTexture.color; float temp_24 = temp_23.a = temp_09; guiTexture.color = temp_23;
+        Color color = guiTexture.color;
+        color.a = 0;
+        guiTexture.color = color;
     }
 
     public virtual void Awake()
@@ -96,8 +94,9 @@ public class GUI_FLIR_tutorial : MonoBehaviour
         float t = 0;
         while (t < 1.0f)
         {            
-            float temp_09 = Mathf.Lerp(startLevel, endLevel, t);
-            Color temp_11 = guiTexture.color; float temp_12 = temp_11.a = temp_09; guiTexture.color = temp_11;
+            Color color = guiTexture.color;
+            color.a = Mathf.Lerp(startLevel, endLevel, t);
+            guiTexture.color = color;
             yield return null;
             t += Time.deltaTime * speed;
         }

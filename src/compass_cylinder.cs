@@ -37,10 +37,9 @@ public class compass_cylinder : MonoBehaviour
 			
 			if(normRot > 360){normRot %= 360;}
 			
-			float _value_0 = normRot-180;
-			Vector3 _eulerAngles_1 = transform.eulerAngles;
-			float _temp_0 = _eulerAngles_1.y = _value_0;
-            transform.eulerAngles = _eulerAngles_1;
+			Vector3 eulerAngles = transform.eulerAngles;
+			eulerAngles.y = normRot-180;
+			transform.eulerAngles = eulerAngles;
 			
 			
 			compassCam.active = true;
@@ -58,10 +57,9 @@ public class compass_cylinder : MonoBehaviour
 			
 				if(normRot > 360){normRot %= 360;}
 			
-				float _value_1 = normRot-180;
-				Vector3 _eulerAngles_3 = transform.eulerAngles;
-				float _temp_1 = _eulerAngles_3.y = _value_1;
-                transform.eulerAngles = _eulerAngles_3;
+				Vector3 eulerAngles = transform.eulerAngles;
+				eulerAngles.y = normRot-180;
+				transform.eulerAngles = eulerAngles;
 				
 				compassCam.active = true;
 				renderer.enabled = true;

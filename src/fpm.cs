@@ -52,10 +52,9 @@ public class fpm : MonoBehaviour
 				GetComponent<Renderer>().material.color = Color.yellow;
 			}
 			
-				float _value_0 = player.transform.eulerAngles.z * 1;
-				Vector3 _eulerAngles_2 = transform.eulerAngles;
-				float _temp_0 = _eulerAngles_2.z = _value_0;
-                transform.eulerAngles = _eulerAngles_2;
+				Vector3 eulerAngles = transform.eulerAngles;
+				eulerAngles.z = player.transform.eulerAngles.z * 1;
+				transform.eulerAngles = eulerAngles;
 			
 			}
 			else
