@@ -15,8 +15,7 @@ public class Bhot_script : MonoBehaviour {
 }
 
 	public void  Update (){
-		System.Boolean	isOn = true;
-		if (Flir_script.inFlir == isOn){
+		if (Flir_script.inFlir){
 			guiTexture.enabled = true;
 			if (bhot == false){
 				guiTexture.texture = B_tex;

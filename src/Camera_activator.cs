@@ -11,19 +11,18 @@ public class Camera_activator : MonoBehaviour {
 
 	
 	public void  Update (){
-		System.Boolean	isOn = true;
-		if (Flir_script.inThird == isOn){
+		if (Flir_script.inThird){
 			mainCamera_sky.active = true;
 			cockpitCamera_sky.active = false;
 			cockpitCamera_sky_GUI.active = false;	
 		}
 
-			if (Flir_script.inCockpit == isOn){
+			if (Flir_script.inCockpit){
 			cockpitCamera_sky.active = true;
 			cockpitCamera_sky_GUI.active = true;
 			mainCamera_sky.active = false;
 		}
-			if (Flir_script.inFlir == isOn){
+			if (Flir_script.inFlir){
 			cockpitCamera_sky.active = false;
 			mainCamera_sky.active = false;
 			cockpitCamera_sky_GUI.active = false;

@@ -49,8 +49,7 @@ public class Center_Flir : MonoBehaviour {
 	}
 	
 	public void  Update (){
-		System.Boolean	isOn = true;
-		if (Flir_script.inFlir == isOn){
+		if (Flir_script.inFlir){
 			guiTexture.enabled = true;
 			guiTexture.texture = centerGUI;
 			if (Input.GetMouseButtonDown (0) && guiTexture.HitTest(Input.mousePosition)){

@@ -50,15 +50,14 @@ public class Cockpit_Look : MonoBehaviour  {
 		 default_sensY = sensitivityY;
 	}
 	  public void  Update (){
-		System.Boolean	isOn = true;
-		if (vycentrovat == isOn){
+		if (vycentrovat){
 			x = 0;
 			y =0;
 			transform.localRotation = originalRotation;
 			vycentrovat = false;		
 		}
 		
-		if (Flir_script.inCockpit == isOn || Flir_script.inFlir == isOn){			
+		if (Flir_script.inCockpit || Flir_script.inFlir){			
 			if(Pause_script.pauseValue == false){
 				if(calibrateFlir == true){
 					Calibrate();

@@ -42,17 +42,16 @@ public class Cockpit_Look_HUD : MonoBehaviour  {
 		rotationY = helicopter_script.yHeli;
 	}
 	  public void  Update (){
-		System.Boolean	isOn = true;
 		sensitivityX = 5.5f;
 		sensitivityY = 5.5f;
-		if (vycentrovat == isOn){
+		if (vycentrovat){
 			x = 0;
 			y =0;
 			vycentrovat = false;		
 		}
 		
-		if (Flir_script.inCockpit == isOn){
-		if(doKokpitu == isOn){
+		if (Flir_script.inCockpit){
+		if(doKokpitu){
 		x = 0;
 		y = 0;
 		transform.localRotation = originalRotation;

@@ -119,10 +119,9 @@ public class Create_missile : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Pause_script.pauseValue != flag)
+		if (!Pause_script.pauseValue)
 		{
-			if (target_helfires.locked != flag)
+			if (!target_helfires.locked)
 			{
 				base.guiTexture.enabled = true;
 				base.guiTexture.texture = helfireBtn_none;

@@ -54,8 +54,7 @@ public class DTV_napis : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inFlir != flag)
+		if (!Flir_script.inFlir)
 		{
 			base.GetComponent<GUITexture>().enabled = false;
 		}

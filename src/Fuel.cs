@@ -50,10 +50,8 @@ public class Fuel : MonoBehaviour
 
     public virtual void Update()
     {		
-        bool temp_01 = true; 
-
         //Fuel refueling
-        if (Fuel.refuel == temp_01)
+        if (Fuel.refuel)
         {					
             rozdil = (int)(gameLength - timeLeft);			
 
@@ -61,11 +59,11 @@ public class Fuel : MonoBehaviour
 
             emptyFuel = false;
 
-            if (Refuel_button_script.refuelBtnPressed == temp_01) if (Fuel.refuel == temp_01) UpdateTimerGui();
+            if (Refuel_button_script.refuelBtnPressed) if (Fuel.refuel) UpdateTimerGui();
         }	
 
         //checks if rotor is running
-        if (emptyFuel != temp_01)
+        if (!emptyFuel)
         {
             if (helicopter_script.rotor_Velocity > 0.35f) // if rotor is running
             {
@@ -73,9 +71,9 @@ public class Fuel : MonoBehaviour
             }
             else fuelFlows = false;	
 
-            if (Refuel_button_script.refuelBtnPressed == temp_01) // when Refuel button pressed 
+            if (Refuel_button_script.refuelBtnPressed) // when Refuel button pressed 
             {
-                if (fuelFlows == temp_01) // if fuel flows (if rotor is running)
+                if (fuelFlows) // if fuel flows (if rotor is running)
                 {
                     StartCoroutine(CheckTime());
                     TimeRemaining();
@@ -97,16 +95,14 @@ public class Fuel : MonoBehaviour
 
     private IEnumerator CheckTime()
     {               
-        bool temp_02 = true; 
-
         if (checkingTime) yield break;
         checkingTime = true;
 
-        if (Fuel.refuel != temp_02) { timeLeft -= rozdil; rozdil = 0; }
+        if (!Fuel.refuel) { timeLeft -= rozdil; rozdil = 0; }
 
         if (timeLeft > 0) // if Fuel got not empty
         {
-            if (fuelFlows == temp_02)// if fuel flows (if rotor is running)
+            if (fuelFlows)// if fuel flows (if rotor is running)
             {
                 UpdateTimerGui();
                 yield return new WaitForSeconds(1);
@@ -138,7 +134,7 @@ public class Fuel : MonoBehaviour
             else Refuel_Script.refuelReady = true;
 
             //rotor slow down (crash)
-            if (GUI_rotor.simLevel == temp_02) // if is Normal Fly Level
+            if (GUI_rotor.simLevel) // if is Normal Fly Level
             {
                 if (helicopter_script.rotor_Velocity > 0.4f)
                 {

@@ -54,8 +54,7 @@ public class GUI_Controls_background : MonoBehaviour
 
     public virtual void Update()
     {	
-        bool temp_01 = true;
-        if (ControlsInfo.freeflight == temp_01) // if freeflight
+        if (ControlsInfo.freeflight) // if freeflight
         {
             guiTexture.enabled = true; 
         }

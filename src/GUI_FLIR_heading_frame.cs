@@ -50,8 +50,7 @@ public class GUI_FLIR_heading_frame : MonoBehaviour
 	
 	public virtual void Update()
 	{				
-		bool temp_01 = true;
-		if (Flir_script.inFlir == temp_01) // if in FLIR 
+		if (Flir_script.inFlir) // if in FLIR 
 		{
 			guiTexture.enabled = true;
 		}

@@ -60,8 +60,7 @@ public class GUI_FLIR_tutorial : MonoBehaviour
 
     public virtual void Update()
     {
-        bool temp_01 = true;
-        if (NOTE_refuel.refuel_gone == temp_01)
+        if (NOTE_refuel.refuel_gone)
         {
             if (show == false)
             {
@@ -71,7 +70,7 @@ public class GUI_FLIR_tutorial : MonoBehaviour
                 StartCoroutine(Delay());
             }
         }
-        if (show == temp_01)
+        if (show)
             if (delayed == false)
             {
                 if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition) && flir_gone == false)
@@ -80,7 +79,7 @@ public class GUI_FLIR_tutorial : MonoBehaviour
 				 	StartCoroutine(Wait());
                 }				
             }
-        if (delayed == temp_01 && flir_gone == false)
+        if (delayed && flir_gone == false)
         {
             flir_gone = true;
             StartCoroutine(Fade(1, 0, 2));

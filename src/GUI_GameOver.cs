@@ -12,8 +12,6 @@ public class GUI_GameOver : MonoBehaviour
 
     public virtual void Awake()
     {
-        bool temp_01 = true;
-
         gameOver = false;
         guiTexture.texture = gameOverTexture;
         guiTexture.enabled = false;
@@ -26,14 +24,13 @@ public class GUI_GameOver : MonoBehaviour
         else if (Screen.width == 1440) guiTexture.pixelInset = new Rect(0, 0, 400, 200);
         else if (Screen.width == 1024) guiTexture.pixelInset = new Rect(0, 0, 400, 200);
 
-        if (GUI_rotor.simLevel == temp_01)
+        if (GUI_rotor.simLevel)
             helicopter_script.crashedHelicopter = false;
     }
 
     public virtual void Update()
     {
-        bool temp_01 = true;
-        if (helicopter_script.crashedHelicopter == temp_01)
+        if (helicopter_script.crashedHelicopter)
         {
             if (!guiTexture.enabled)
                 StartCoroutine(Delay());				

@@ -52,12 +52,11 @@ public class GUI_map_note : MonoBehaviour
 
     public virtual void Update()
     {
-        var flag = true;
         if (!(Dashboard_Gauges_Script.groundHit.distance <= 50f))
         {
             guiTexture.texture = GUI_tex;
             guiTexture.enabled = true;
-            if (showGUI == flag)
+            if (showGUI)
             {
                 StartCoroutine(DestroyGUI());
             }

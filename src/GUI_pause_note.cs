@@ -28,10 +28,9 @@ public class GUI_pause_note : MonoBehaviour
 
     public virtual void Update()
     {
-        var flag = true;
-        if (Tutorial.tutorialOn == flag)
+        if (Tutorial.tutorialOn)
         {
-            if ((guiPauseNotePaused == flag) && Input.GetMouseButtonDown(0))
+            if (guiPauseNotePaused && Input.GetMouseButtonDown(0))
             {
                 Time.timeScale = 1f;
                 guiTexture.enabled = false;

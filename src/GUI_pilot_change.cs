@@ -47,8 +47,7 @@ public class GUI_pilot_change : MonoBehaviour
 
     public virtual void Update()
     {
-        var flag = true;
-        if ((Flir_script.inCockpit == flag) && !helicopter_script.crashedHelicopter)
+        if (Flir_script.inCockpit && !helicopter_script.crashedHelicopter)
         {
             guiTexture.enabled = true;
             if ((Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition)))

@@ -21,8 +21,7 @@ public class GUI_return : MonoBehaviour
 
     public virtual void Update()
     {
-        var flag = true;
-        if (wrongPosition == flag)
+        if (wrongPosition)
         {
             if (!GUI_GameOver.gameOver)
             {
@@ -38,13 +37,12 @@ public class GUI_return : MonoBehaviour
 
     public virtual IEnumerator Delay()
     {
-        var flag = true;
         yield return new WaitForSeconds(25f);
         guiTexture.enabled = false;
-        if (wrongPosition == flag)
+        if (wrongPosition)
         {
             wrongPositionTooLong = true;
-            if (GUI_rotor.simLevel == flag)
+            if (GUI_rotor.simLevel)
             {
                 UnityEngine.Object.Destroy(gameObject);
                 helicopter_script.crashedHelicopter = true;

@@ -42,8 +42,7 @@ public class GUI_rotor_bar : MonoBehaviour
 
     public virtual void Update()
     {
-        var flag = true;
-        if (Flir_script.inFlir == flag)
+        if (Flir_script.inFlir)
         {
             guiTexture.enabled = false;
         }

@@ -21,10 +21,9 @@ public class GUI_rotor_note : MonoBehaviour
 
     public virtual void Update()
     {
-        var flag = true;
-        if (Tutorial.tutorialOn == flag)
+        if (Tutorial.tutorialOn)
         {
-            if (GUI_calibrate_note.calibrateNoteCancel == flag)
+            if (GUI_calibrate_note.calibrateNoteCancel)
             {
                 if (!Pause_script.pauseValue)
                 {

@@ -42,9 +42,7 @@ public class bHot_napis : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		bool flag_Value_0 = (bool)true;
-		
-		if(DTV_script.dtvOn == flag_Value_0)
+		if(DTV_script.dtvOn)
 		{base.guiTexture.GetComponent<GUITexture>().enabled = false;}
 		else
 		{base.guiTexture.GetComponent<GUITexture>().enabled = true;}

@@ -35,9 +35,7 @@ public class chatter_1 : MonoBehaviour
 	
 	public virtual void  Update()
 	{	
-        bool flag_Value_0 = true;
-		
-		if(Flir_script.inThird == flag_Value_0)
+		if(Flir_script.inThird)
 		{
 			this.GetComponent<AudioSource>().volume = 0;	
 		}

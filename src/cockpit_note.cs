@@ -25,17 +25,15 @@ public class cockpit_note : MonoBehaviour
 	  // Update is called once per frame
     public virtual void  Update()
     {
-	bool flag_Value_0 = (bool)true;
-	
-	if(Tutorial.tutorialOn == flag_Value_0)
+	if(Tutorial.tutorialOn)
 	{
 		
-		if(Map_note.map_note_gone == flag_Value_0)
+		if(Map_note.map_note_gone)
 		{
 			StartCoroutine("Delay");
 			
 			
-			if(cockpit_note_show == flag_Value_0)
+			if(cockpit_note_show)
 			{
 				StartCoroutine("cockpitNoteTurnOff");
 				

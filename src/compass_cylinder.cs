@@ -29,9 +29,7 @@ public class compass_cylinder : MonoBehaviour
   
     public virtual void  Update()
     {
-		bool flag_Value_0 = (bool)true;
-		
-		if(Flir_script.inCockpit == flag_Value_0 && !helicopter_script.crashedHelicopter)
+		if(Flir_script.inCockpit && !helicopter_script.crashedHelicopter)
 		{
 			normRot = Mathf.Abs(mainCamera.transform.eulerAngles.y);
 			
@@ -51,7 +49,7 @@ public class compass_cylinder : MonoBehaviour
 		
 		else 
 		{
-			if(Flir_script.inFlir == flag_Value_0 && !helicopter_script.crashedHelicopter)
+			if(Flir_script.inFlir && !helicopter_script.crashedHelicopter)
 			{
 				normRot = Mathf.Abs(flirCamera.transform.eulerAngles.y);
 			

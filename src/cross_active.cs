@@ -13,15 +13,13 @@ public class cross_active : MonoBehaviour
 	
 	public virtual void  Start()
 	{
-		bool flag_Value_0 = (bool)true;
-		
 		Behaviour guiTexture = GetComponent("GUITexture") as Behaviour;
 		guiTexture.enabled = false;
 		
 		
 		// PRVNI KONTROLA
 		
-		if(Resolution_script.lowRes == flag_Value_0)
+		if(Resolution_script.lowRes)
 		{
 			
 			Rect inset = base.guiTexture.pixelInset;
@@ -70,9 +68,8 @@ public class cross_active : MonoBehaviour
     public virtual void  Update()
     {
 		
-		 bool flag_Value_0 = (bool)true;
 		
-		if(target_helfires.cross_active == flag_Value_0 && Flir_script.inFlir == flag_Value_0)
+		if(target_helfires.cross_active && Flir_script.inFlir)
 		{
 			
 			Behaviour guiTexture = GetComponent("GUITexture") as Behaviour;
@@ -80,7 +77,7 @@ public class cross_active : MonoBehaviour
 			
 			base.guiTexture.color = Color.white;
 			
-		}else if(target_helfires.cross_active == flag_Value_0 && Flir_script.inCockpit == flag_Value_0)
+		}else if(target_helfires.cross_active && Flir_script.inCockpit)
 		{
 			Behaviour guiTexture = GetComponent("GUITexture") as Behaviour;
 			guiTexture.enabled = true;

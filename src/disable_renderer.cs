@@ -13,9 +13,7 @@ public class disable_renderer : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-	bool flag_Value_0 = (bool)true;
-	
-	if(Pause_script.pauseValue == flag_Value_0)
+	if(Pause_script.pauseValue)
 	{
 		packa.active = false;
 		

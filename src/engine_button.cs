@@ -75,8 +75,6 @@ public class engine_button : MonoBehaviour
 	 // Update is called once per frame
     public virtual void Update()
     {
-		bool flag_Value_0 = (bool)true;
-		
 		if(GUI_GameOver.gameOver == false && helicopter_script.crashedHelicopter == false)
 		{
 			
@@ -93,7 +91,7 @@ public class engine_button : MonoBehaviour
 				}
 				
 				
-				if(engineOff == flag_Value_0)
+				if(engineOff)
 				{
 					base.guiTexture.texture = Off_texture;		
 			

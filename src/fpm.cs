@@ -27,9 +27,8 @@ public class fpm : MonoBehaviour
      public virtual void  Update()
     {
 		
-		bool flag_Value_0 = (bool)true;
 		
-		if(Flir_script.inCockpit == flag_Value_0)
+		if(Flir_script.inCockpit)
 		{
 			if(helicopter_script.crashedHelicopter == false)
 			{

@@ -18,14 +18,12 @@ public class fpm_color : MonoBehaviour
 	// Update is called once per frame
      public virtual void  Update()
     {
-		bool flag_Value_0 = (bool)true;
-		
-		if(helicopter_script.crashedHelicopter == flag_Value_0)
+		if(helicopter_script.crashedHelicopter)
 		{
 			GetComponent<Renderer>().enabled = false;
 		}
 		
-		if(Flir_script.inCockpit == flag_Value_0)
+		if(Flir_script.inCockpit)
 		{
 			if(HUD_color.hudColor == 1)
 			{

@@ -35,7 +35,6 @@ public class hud_ladder : MonoBehaviour
 	     
 		 
 		
-		bool water = true;
 		stupne.x = transform.eulerAngles.x;
 		var xMax = 40;
 		var yMax = -50;
@@ -51,7 +50,7 @@ public class hud_ladder : MonoBehaviour
 			
 	
 				
-		if(Flir_script.inCockpit == water && !helicopter_script.crashedHelicopter){		
+		if(Flir_script.inCockpit && !helicopter_script.crashedHelicopter){		
 			this.renderer.enabled = true;
 			
 			if(HUD_color.hudColor == 1)

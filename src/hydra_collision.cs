@@ -12,8 +12,7 @@ public class hydra_collision : MonoBehaviour {
 
 
 	void  Update (){
-		bool water = true;
-		if(Flir_script.inFlir == water){
+		if(Flir_script.inFlir){
 			this.renderer.enabled = true;
 		}else{
 			this.renderer.enabled = false;

@@ -57,9 +57,8 @@ public class incoming_missile : MonoBehaviour
 	}
 	
 void  Update (){
-		bool water = true;
-		if(raketomet_rotation.fired == water || raketomet_rotation_short.fired == water || raketomet_rotation_short_2.fired == water){
-			if(showNote == water){
+		if(raketomet_rotation.fired || raketomet_rotation_short.fired || raketomet_rotation_short_2.fired){
+			if(showNote){
 				this.guiTexture.enabled = true;
 			}else{
 				this.guiTexture.enabled = false;
@@ -85,8 +84,7 @@ void  Update (){
     
     
      IEnumerator  SearchForRocket (){
-     	bool water = true;
-    	if(rocket == water){
+    	if(rocket){
     		yield return new WaitForSeconds (1);
     		rocketClone = GameObject.Find("rocket(Clone)");
     		rocketCloneBetterAim = GameObject.Find("rocket better aim(Clone)");

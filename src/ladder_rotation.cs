@@ -16,8 +16,7 @@ public class ladder_rotation : MonoBehaviour {
 	}
 	
 	void  Update (){
-		bool water = true;
-		if(Flir_script.inCockpit == water){
+		if(Flir_script.inCockpit){
 			var z = ( -player.transform.eulerAngles.z  );
 	
 			var rotace = transform.eulerAngles;

@@ -25,9 +25,8 @@ public class lod_land_trigger : MonoBehaviour {
 	
 	
 	void OnTriggerEnter (Collider other){
-		bool water = true;
 		if(other.gameObject == player && !helicopter_script.crashedHelicopter){
-			if(lod_vip.splneno == water){
+			if(lod_vip.splneno){
 				landed = true;
 				
 			}else{

@@ -32,8 +32,7 @@ public class machine_gun : MonoBehaviour {
     void Update ()
     {
 		
-		bool water = true;
-        if(machine_gun_radius.inRadius == water && !helicopter_script.crashedHelicopter){
+        if(machine_gun_radius.inRadius && !helicopter_script.crashedHelicopter){
         	
         	damp = 0.3f;
         
@@ -61,10 +60,9 @@ public class machine_gun : MonoBehaviour {
     
     
     IEnumerator  FireAgain (){
-    	bool water = true;
     	yield return StartCoroutine(Delay ());
     	yield return new WaitForSeconds (3);
-    	if(fired == water){
+    	if(fired){
     			audio.Stop();
     			fired = false;
     		}

@@ -31,8 +31,7 @@ public class machine_gun_3 : MonoBehaviour {
     // Update is called once per frame
     void Update ()
     {
-		bool water = true;
-        if(machine_gun_radius_3.inRadius == water && !helicopter_script.crashedHelicopter){
+        if(machine_gun_radius_3.inRadius && !helicopter_script.crashedHelicopter){
         	
         	damp = 0.3f;
         
@@ -60,10 +59,9 @@ public class machine_gun_3 : MonoBehaviour {
     
     
     IEnumerator  FireAgain (){
-    	bool water = true;
     	yield return StartCoroutine(Delay ());
     	yield return new WaitForSeconds (4);
-    	if(fired == water){
+    	if(fired){
     			audio.Stop();
     			fired = false;
     		}

@@ -25,9 +25,8 @@ public class map_zoom_in : MonoBehaviour {
 	}
 	
 void  LateUpdate (){
-		bool water = true;
-		if(Pause_script.pauseValue != water){
-			if(Map_script.showMap == water && Flir_script.inThird == water){
+		if(!Pause_script.pauseValue){
+			if(Map_script.showMap && Flir_script.inThird){
 				this.guiTexture.enabled = true;
 				
 				

@@ -20,15 +20,14 @@ public class rocket_destroy : MonoBehaviour
 	void Update()
 	{
 	
-		bool temp = true;
 		target = raketomet_rotation.rocket_target.transform;
 			transform.rotation = Quaternion.Slerp(transform.rotation,
 		                                      Quaternion.LookRotation(target.transform.position - transform.position), Turn*Time.deltaTime);
 		transform.position += transform.forward * Speed * Time.deltaTime;
 
-		if (Apache_2_collider.ApacheHit == temp)
+		if (Apache_2_collider.ApacheHit)
 						Destroy (this.gameObject);
-		if (helicopter_script.crashedHelicopter == temp)
+		if (helicopter_script.crashedHelicopter)
 						helicopter_script.rotor_Velocity = 0;
 	}
 	

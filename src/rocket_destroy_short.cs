@@ -18,12 +18,11 @@ public class rocket_destroy_short : MonoBehaviour
 	}
 	void Update()
 	{
-		bool temp = true;
 		target = raketomet_rotation_short.rocket_target.transform;
 		transform.rotation = Quaternion.Slerp(transform.rotation,
 		                                      Quaternion.LookRotation(target.transform.position - transform.position), Turn*Time.deltaTime);
 		transform.position += transform.forward * Speed * Time.deltaTime;
-		if (helicopter_script.crashedHelicopter == temp) {
+		if (helicopter_script.crashedHelicopter) {
 			helicopter_script.rotor_Velocity = 0;
             Rotor_Destruction_Script.health = 0;
 

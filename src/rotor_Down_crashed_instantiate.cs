@@ -9,8 +9,7 @@ public class rotor_Down_crashed_instantiate : MonoBehaviour {
 
 	void Update ()
 	{
-		bool temp = true;
-		if (Rotor_Destruction_Script.down_Rotor_Crashed == temp) {
+		if (Rotor_Destruction_Script.down_Rotor_Crashed) {
 			renderer.enabled = true;
 			Rotor_Destruction_Script.down_Rotor_Crashed = false;
 		}

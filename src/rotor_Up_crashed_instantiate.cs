@@ -8,8 +8,7 @@ public class rotor_Up_crashed_instantiate : MonoBehaviour {
 	
 	void Update ()
 	{
-		bool temp = true;
-		if (Rotor_Destruction_Script.main_Rotor_Crashed == temp) {
+		if (Rotor_Destruction_Script.main_Rotor_Crashed) {
 			audio.Play();
 			renderer.enabled = true;
 			Rotor_Destruction_Script.main_Rotor_Crashed = false;

@@ -13,8 +13,7 @@ public class sandEffect : MonoBehaviour {
 	{
 		if (Pause_script.pauseValue == false) {
 			Physics.Raycast(transform.position - Vector3.up, -Vector3.up, out groundHit);
-			bool temp = true;
-			if (Flir_script.inThird == temp && helicopter_script.rotor_Velocity >0.2f && groundHit.collider != null && groundHit.distance < 10 && helicopter_script.crashedHelicopter == false) {
+			if (Flir_script.inThird && helicopter_script.rotor_Velocity >0.2f && groundHit.collider != null && groundHit.distance < 10 && helicopter_script.crashedHelicopter == false) {
 				Instantiate (ado, groundHit.point, this.transform.rotation);
 			}
 			groundHit.point = transform.position;

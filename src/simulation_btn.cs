@@ -75,12 +75,11 @@ public class simulation_btn : MonoBehaviour {
 	
 	void Update () {
 
-		bool temp = true;
 		guiTexture.enabled = true;
 		
 		guiTexture.texture = simulation;
 		if(Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
-		if (missions == temp) {
+		if (missions) {
 			if(SwipeControl_mission.currentValue == 0){
 				audio.Play ();
 				flySimulation = true;

@@ -16,8 +16,7 @@ public class tank_particle_stop : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool _Boolean = true;
-		if (this.check == _Boolean)
+		if (this.check)
 		{
 			base.StartCoroutine(StopEmit());
 		}

@@ -80,8 +80,7 @@ public class target_helfires : MonoBehaviour
 
 	public virtual object Update()
 	{
-		bool _Boolean = true;
-		if (Flir_script.inFlir == _Boolean)
+		if (Flir_script.inFlir)
 		{
 			target_helfires.mytargets = GameObject.FindGameObjectsWithTag("Enemy");
 			if (target_helfires.mytargets.Length > 0)
@@ -99,7 +98,7 @@ public class target_helfires : MonoBehaviour
 					target_helfires.cross_active = false;
 				}
 			}
-			if (target_helfires.tempLocked == _Boolean && !target_helfires.locked)
+			if (target_helfires.tempLocked && !target_helfires.locked)
 			{
 				if (Physics.Raycast(this.FlirCamera.transform.position, this.FlirCamera.transform.forward, out this.hit) && this.hit.collider.gameObject != null)
 				{
@@ -120,7 +119,7 @@ public class target_helfires : MonoBehaviour
 				target_helfires.tempLocked = false;
 			}
 		}
-		if (Flir_script.inCockpit == _Boolean)
+		if (Flir_script.inCockpit)
 		{
 			target_helfires.mytargets = GameObject.FindGameObjectsWithTag("Enemy");
 			if (target_helfires.mytargets.Length > 0)
@@ -138,7 +137,7 @@ public class target_helfires : MonoBehaviour
 					target_helfires.cross_active = false;
 				}
 			}
-			if (target_helfires.tempLocked == _Boolean && !target_helfires.locked)
+			if (target_helfires.tempLocked && !target_helfires.locked)
 			{
 				if (Physics.Raycast(this.FlirCockpitCamera.transform.position, this.FlirCockpitCamera.transform.forward, out this.hit) && this.hit.collider.gameObject != null)
 				{
@@ -165,14 +164,13 @@ public class target_helfires : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool _Boolean = true;
-		if (Flir_script.inCockpit == _Boolean && !Map_script.showMap && !Pause_script.pauseValue && target_helfires.locked == _Boolean)
+		if (Flir_script.inCockpit && !Map_script.showMap && !Pause_script.pauseValue && target_helfires.locked)
 		{
 			if (!(this.screenPos.x <= (float)0) && !(this.screenPos.y <= (float)0) && !(this.screenPos.z <= (float)0))
 			{
 				if (HUD_color.hudColor == 1)
 				{
-					if (Resolution_script.lowRes == _Boolean)
+					if (Resolution_script.lowRes)
 					{
 						GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)15, (float)15), this.aTexture, ScaleMode.ScaleToFit, true, (float)0);
 					}
@@ -183,7 +181,7 @@ public class target_helfires : MonoBehaviour
 				}
 				else if (HUD_color.hudColor != 1)
 				{
-					if (Resolution_script.lowRes == _Boolean)
+					if (Resolution_script.lowRes)
 					{
 						GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)15, (float)15), this.bTexture, ScaleMode.ScaleToFit, true, (float)0);
 					}
@@ -194,11 +192,11 @@ public class target_helfires : MonoBehaviour
 				}
 			}
 		}
-		else if (Flir_script.inFlir == _Boolean && !Map_script.showMap && target_helfires.locked == _Boolean && !(this.screenPos.x <= (float)0) && !(this.screenPos.y <= (float)0) && !(this.screenPos.z <= (float)0))
+		else if (Flir_script.inFlir && !Map_script.showMap && target_helfires.locked && !(this.screenPos.x <= (float)0) && !(this.screenPos.y <= (float)0) && !(this.screenPos.z <= (float)0))
 		{
 			if (HUD_color.hudColor == 1)
 			{
-				if (Resolution_script.lowRes == _Boolean)
+				if (Resolution_script.lowRes)
 				{
 					GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)25, (float)25), this.cTexture, ScaleMode.ScaleToFit, true, (float)0);
 				}
@@ -207,7 +205,7 @@ public class target_helfires : MonoBehaviour
 					GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)50, (float)50), this.cTexture, ScaleMode.ScaleToFit, true, (float)0);
 				}
 			}
-			else if (Resolution_script.lowRes == _Boolean)
+			else if (Resolution_script.lowRes)
 			{
 				GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)25, (float)25), this.cTexture, ScaleMode.ScaleToFit, true, (float)0);
 			}
@@ -220,8 +218,7 @@ public class target_helfires : MonoBehaviour
 
 	public virtual void Search()
 	{
-		bool _Boolean = true;
-		if (target_helfires.locked != _Boolean)
+		if (!target_helfires.locked)
 		{
 			((Behaviour)guiTexture).enabled = false;
 			return;
@@ -231,11 +228,11 @@ public class target_helfires : MonoBehaviour
 		{
 			target_helfires.targetPos = this.hit.collider.gameObject.transform;
 		}
-		if (Flir_script.inFlir == _Boolean)
+		if (Flir_script.inFlir)
 		{
 			this.screenPos = this.FlirCamera.WorldToScreenPoint(target_helfires.targetPos.position);
 		}
-		if (Flir_script.inCockpit == _Boolean)
+		if (Flir_script.inCockpit)
 		{
 			this.screenPos = this.CockpitCamera.WorldToScreenPoint(target_helfires.targetPos.position);
 		}

@@ -118,318 +118,314 @@ public class target_waypoint : MonoBehaviour
 	}
 
 	public virtual void  Update (){
-		bool debug=true;
-
 		if(missionNr==0)
 		{
-			if(waypoint1_reached==debug&&waypoint_nr==2)
+			if(waypoint1_reached&&waypoint_nr==2)
 			{
-				if(Flir_script.inThird==debug)			
+				if(Flir_script.inThird)			
 					screenPos=Camera.main.WorldToScreenPoint(target2.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target2.transform.position);
 			}
-			else if (waypoint2_reached==debug&&waypoint_nr==3)
+			else if (waypoint2_reached&&waypoint_nr==3)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target3.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target3.transform.position);
 			}
-			else if (waypoint3_reached==debug&&waypoint_nr==4)
+			else if (waypoint3_reached&&waypoint_nr==4)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target4.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target4.transform.position);
 			}
-			else if (Flir_script.inThird==debug&&waypoint_nr==1)			
+			else if (Flir_script.inThird&&waypoint_nr==1)			
 				screenPos=Camera.main.WorldToScreenPoint(target.transform.position);	
-			else if (Flir_script.inCockpit==debug)
+			else if (Flir_script.inCockpit)
 				screenPos=CockpitCamera.WorldToScreenPoint(target.transform.position);
 		}
 
 		if(missionNr==1)
 		{
-			if(waypoint1_reached==debug&&waypoint_nr==2)
+			if(waypoint1_reached&&waypoint_nr==2)
 			{
-				if(Flir_script.inThird==debug)			
+				if(Flir_script.inThird)			
 					screenPos=Camera.main.WorldToScreenPoint(target2.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target2.transform.position);
 			}
-			else if (waypoint2_reached==debug&&waypoint_nr==3)
+			else if (waypoint2_reached&&waypoint_nr==3)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target3.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target3.transform.position);
 			}
-			else if (waypoint3_reached==debug&&waypoint_nr==4)
+			else if (waypoint3_reached&&waypoint_nr==4)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target4.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target4.transform.position);
 			}
-			else if (Flir_script.inThird==debug&&waypoint_nr==1)			
+			else if (Flir_script.inThird&&waypoint_nr==1)			
 				screenPos=Camera.main.WorldToScreenPoint(target.transform.position);	
-			else if (Flir_script.inCockpit==debug)
+			else if (Flir_script.inCockpit)
 				screenPos=CockpitCamera.WorldToScreenPoint(target.transform.position);
 		}
 
 		if(missionNr==2)
 		{
-			if(waypoint1_reached==debug&&waypoint_nr==2)
+			if(waypoint1_reached&&waypoint_nr==2)
 			{
-				if(Flir_script.inThird==debug)			
+				if(Flir_script.inThird)			
 					screenPos=Camera.main.WorldToScreenPoint(target2.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target2.transform.position);
 			}
-			else if (waypoint2_reached==debug&&waypoint_nr==3)
+			else if (waypoint2_reached&&waypoint_nr==3)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target3.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target3.transform.position);
 			}
-			else if (waypoint3_reached==debug&&waypoint_nr==4)
+			else if (waypoint3_reached&&waypoint_nr==4)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target4.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target4.transform.position);
 			}
-			else if (Flir_script.inThird==debug&&waypoint_nr==1)			
+			else if (Flir_script.inThird&&waypoint_nr==1)			
 				screenPos=Camera.main.WorldToScreenPoint(target.transform.position);	
-			else if (Flir_script.inCockpit==debug)
+			else if (Flir_script.inCockpit)
 				screenPos=CockpitCamera.WorldToScreenPoint(target.transform.position);
 		}
 
 		if(missionNr==3)
 		{
-			if(waypoint1_reached==debug&&waypoint_nr==2)
+			if(waypoint1_reached&&waypoint_nr==2)
 			{
-				if(Flir_script.inThird==debug)			
+				if(Flir_script.inThird)			
 					screenPos=Camera.main.WorldToScreenPoint(target2.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target2.transform.position);
 			}
-			else if (waypoint2_reached==debug&&waypoint_nr==3)
+			else if (waypoint2_reached&&waypoint_nr==3)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target3.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target3.transform.position);
 			}
-			else if (waypoint3_reached==debug&&waypoint_nr==4)
+			else if (waypoint3_reached&&waypoint_nr==4)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target4.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target4.transform.position);
 			}
-			else if (Flir_script.inThird==debug&&waypoint_nr==1)			
+			else if (Flir_script.inThird&&waypoint_nr==1)			
 				screenPos=Camera.main.WorldToScreenPoint(target.transform.position);	
-			else if (Flir_script.inCockpit==debug)
+			else if (Flir_script.inCockpit)
 				screenPos=CockpitCamera.WorldToScreenPoint(target.transform.position);
 		}
 
 		if(missionNr==4)
 		{
-			if(waypoint1_reached==debug&&waypoint_nr==2)
+			if(waypoint1_reached&&waypoint_nr==2)
 			{
-				if(Flir_script.inThird==debug)			
+				if(Flir_script.inThird)			
 					screenPos=Camera.main.WorldToScreenPoint(target2.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target2.transform.position);
 			}
-			else if (waypoint2_reached==debug&&waypoint_nr==3)
+			else if (waypoint2_reached&&waypoint_nr==3)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target3.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target3.transform.position);
 			}
-			else if (waypoint3_reached==debug&&waypoint_nr==4)
+			else if (waypoint3_reached&&waypoint_nr==4)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target4.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target4.transform.position);
 			}
-			else if (Flir_script.inThird==debug&&waypoint_nr==1)			
+			else if (Flir_script.inThird&&waypoint_nr==1)			
 				screenPos=Camera.main.WorldToScreenPoint(target.transform.position);	
-			else if (Flir_script.inCockpit==debug)
+			else if (Flir_script.inCockpit)
 				screenPos=CockpitCamera.WorldToScreenPoint(target.transform.position);
 		}
 
 		if(missionNr==5&&!helicopter_script.crashedHelicopter)
 		{
-			if(waypoint1_reached==debug&&waypoint_nr==2)
+			if(waypoint1_reached&&waypoint_nr==2)
 			{
-				if(Flir_script.inThird==debug)			
+				if(Flir_script.inThird)			
 					screenPos=Camera.main.WorldToScreenPoint(target2.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target2.transform.position);
 			}
-			else if (waypoint2_reached==debug&&waypoint_nr==3)
+			else if (waypoint2_reached&&waypoint_nr==3)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target3.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target3.transform.position);
 			}
-			else if (waypoint3_reached==debug&&waypoint_nr==4)
+			else if (waypoint3_reached&&waypoint_nr==4)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target4.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target4.transform.position);
 			}
-			else if (Flir_script.inThird==debug&&waypoint_nr==1)			
+			else if (Flir_script.inThird&&waypoint_nr==1)			
 				screenPos=Camera.main.WorldToScreenPoint(target.transform.position);	
-			else if (Flir_script.inCockpit==debug)
+			else if (Flir_script.inCockpit)
 				screenPos=CockpitCamera.WorldToScreenPoint(target.transform.position);
 		}
 
 		if(missionNr==6)
 		{
-			if(waypoint1_reached==debug&&waypoint_nr==2)
+			if(waypoint1_reached&&waypoint_nr==2)
 			{
-				if(Flir_script.inThird==debug)			
+				if(Flir_script.inThird)			
 					screenPos=Camera.main.WorldToScreenPoint(target2.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target2.transform.position);
 			}
-			else if (waypoint2_reached==debug&&waypoint_nr==3)
+			else if (waypoint2_reached&&waypoint_nr==3)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target3.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target3.transform.position);
 			}
-			else if (waypoint3_reached==debug&&waypoint_nr==4)
+			else if (waypoint3_reached&&waypoint_nr==4)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target4.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target4.transform.position);
 			}
-			else if (Flir_script.inThird==debug&&waypoint_nr==1)			
+			else if (Flir_script.inThird&&waypoint_nr==1)			
 				screenPos=Camera.main.WorldToScreenPoint(target.transform.position);	
-			else if (Flir_script.inCockpit==debug)
+			else if (Flir_script.inCockpit)
 				screenPos=CockpitCamera.WorldToScreenPoint(target.transform.position);
 		}
 
 		if(missionNr==7)
 		{
-			if(waypoint1_reached==debug&&waypoint_nr==2)
+			if(waypoint1_reached&&waypoint_nr==2)
 			{
-				if(Flir_script.inThird==debug)			
+				if(Flir_script.inThird)			
 					screenPos=Camera.main.WorldToScreenPoint(target2.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target2.transform.position);
 			}
-			else if (waypoint2_reached==debug&&waypoint_nr==3)
+			else if (waypoint2_reached&&waypoint_nr==3)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target3.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target3.transform.position);
 			}
-			else if (waypoint3_reached==debug&&waypoint_nr==4)
+			else if (waypoint3_reached&&waypoint_nr==4)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target4.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target4.transform.position);
 			}
-			else if (Flir_script.inThird==debug&&waypoint_nr==1)			
+			else if (Flir_script.inThird&&waypoint_nr==1)			
 				screenPos=Camera.main.WorldToScreenPoint(target.transform.position);	
-			else if (Flir_script.inCockpit==debug)
+			else if (Flir_script.inCockpit)
 				screenPos=CockpitCamera.WorldToScreenPoint(target.transform.position);
 		}
 
 		if(missionNr==8)
 		{
-			if(waypoint1_reached==debug&&waypoint_nr==2)
+			if(waypoint1_reached&&waypoint_nr==2)
 			{
-				if(Flir_script.inThird==debug)			
+				if(Flir_script.inThird)			
 					screenPos=Camera.main.WorldToScreenPoint(target2.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target2.transform.position);
 			}
-			else if (waypoint2_reached==debug&&waypoint_nr==3)
+			else if (waypoint2_reached&&waypoint_nr==3)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target3.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target3.transform.position);
 			}
-			else if (waypoint3_reached==debug&&waypoint_nr==4)
+			else if (waypoint3_reached&&waypoint_nr==4)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target4.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target4.transform.position);
 			}
-			else if (Flir_script.inThird==debug&&waypoint_nr==1)			
+			else if (Flir_script.inThird&&waypoint_nr==1)			
 				screenPos=Camera.main.WorldToScreenPoint(target.transform.position);	
-			else if (Flir_script.inCockpit==debug)
+			else if (Flir_script.inCockpit)
 				screenPos=CockpitCamera.WorldToScreenPoint(target.transform.position);
 		}
 
 		if(missionNr==9)
 		{
-			if(waypoint1_reached==debug&&waypoint_nr==2)
+			if(waypoint1_reached&&waypoint_nr==2)
 			{
-				if(Flir_script.inThird==debug)			
+				if(Flir_script.inThird)			
 					screenPos=Camera.main.WorldToScreenPoint(target2.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target2.transform.position);
 			}
-			else if (Flir_script.inThird==debug&&waypoint_nr==1)			
+			else if (Flir_script.inThird&&waypoint_nr==1)			
 				screenPos=Camera.main.WorldToScreenPoint(target.transform.position);	
-			else if (Flir_script.inCockpit==debug)
+			else if (Flir_script.inCockpit)
 				screenPos=CockpitCamera.WorldToScreenPoint(target.transform.position);
 		}
 
 		if(missionNr==10)
 		{
-			if(waypoint1_reached==debug&&waypoint_nr==2)
+			if(waypoint1_reached&&waypoint_nr==2)
 			{
-				if(Flir_script.inThird==debug)			
+				if(Flir_script.inThird)			
 					screenPos=Camera.main.WorldToScreenPoint(target2.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target2.transform.position);
 			}
-			else if (waypoint2_reached==debug&&waypoint_nr==3)
+			else if (waypoint2_reached&&waypoint_nr==3)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target3.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target3.transform.position);
 			}
-			else if (waypoint3_reached==debug&&waypoint_nr==4)
+			else if (waypoint3_reached&&waypoint_nr==4)
 			{
-				if(Flir_script.inThird==debug)
+				if(Flir_script.inThird)
 					screenPos=Camera.main.WorldToScreenPoint(target4.transform.position);
-				else if(Flir_script.inCockpit==debug)
+				else if(Flir_script.inCockpit)
 					screenPos=CockpitCamera.WorldToScreenPoint(target4.transform.position);
 			}
-			else if (Flir_script.inThird==debug&&waypoint_nr==1)			
+			else if (Flir_script.inThird&&waypoint_nr==1)			
 				screenPos=Camera.main.WorldToScreenPoint(target.transform.position);	
-			else if (Flir_script.inCockpit==debug)
+			else if (Flir_script.inCockpit)
 				screenPos=CockpitCamera.WorldToScreenPoint(target.transform.position);
 		}
 	}
 
 	public virtual void  OnGUI (){
-		bool debug=true;
-
-		if(helicopter_script.crashedHelicopter==debug)
+		if(helicopter_script.crashedHelicopter)
 			GetComponent<Renderer>().material.color = Color.gray; 
 
 		else if(HUD_color.hudColor==1)
@@ -443,7 +439,7 @@ public class target_waypoint : MonoBehaviour
 
 		if(!Mission_complete.missionComplete&&!Mission_failed.missionFailed)
 		{
-			if(Flir_script.inThird==debug&&!Pause_script.pauseValue)
+			if(Flir_script.inThird&&!Pause_script.pauseValue)
 			{
 				if(!(screenPos.x<=0)&&!(screenPos.y<=0)&&!(screenPos.z<=0))
 				{
@@ -455,7 +451,7 @@ public class target_waypoint : MonoBehaviour
 						GUI.DrawTexture(new Rect(screenPos.x, Screen.height-screenPos.y-yOffset, 30, 30), cTexture, ScaleMode.ScaleToFit, true, 0);	
 				}
 			} 	
-			else if(Flir_script.inCockpit==debug)
+			else if(Flir_script.inCockpit)
 			{	
 				if(!(screenPos.x<=0)&&!(screenPos.y<=0)&&!(screenPos.z<=0))
 				{

@@ -18,13 +18,12 @@ public class tilt_note : MonoBehaviour
 
 	public virtual void  Update (){
 		
-		bool debug=true;
-		if(Tutorial.tutorialOn==debug)
+		if(Tutorial.tutorialOn)
 		{
-			if(accelerometer_note.accel_note_gone==debug)
+			if(accelerometer_note.accel_note_gone)
 			{
 				StartCoroutine(Delay());
-				if(tilt_note_show==debug)
+				if(tilt_note_show)
 					StartCoroutine(TiltNoteTurnOff());
 			}
 		}

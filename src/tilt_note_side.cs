@@ -17,13 +17,12 @@ public class tilt_note_side : MonoBehaviour
 	}
 
 	public virtual void  Update (){
-		bool debug=true;
-		if(Tutorial.tutorialOn==debug)
+		if(Tutorial.tutorialOn)
 		{
-			if(tilt_note.tilt_note_gone==debug)
+			if(tilt_note.tilt_note_gone)
 			{
 				StartCoroutine(Delay());
-				if(tilt_side_note_show==debug)
+				if(tilt_side_note_show)
 					StartCoroutine(TiltSideNoteTurnOff());
 			}
 		}
