@@ -119,9 +119,7 @@ public class Fuel : MonoBehaviour
             }
             else
             { 				
-                int timeLeftTemp;
-                timeLeftTemp = (int)timeLeft; //no fuel flows: timeLeft stays as it is, a whole number.
-                timeLeft = timeLeftTemp; 
+                timeLeft = (int)timeLeft; //no fuel flows: timeLeft stays as it is, a whole number.
             }
         }
         else // is Fuel is empty
@@ -173,14 +171,13 @@ public class Fuel : MonoBehaviour
 
     public virtual string TimeRemaining()
     {
-        int minTemp;
-        minTemp = (int)timeLeft;
+        int seconds = (int)timeLeft;
 
         String min = null; 			
-        if (minTemp > 59)  min += (minTemp / 60) + ":";                           
-        if (minTemp >= 0)
+        if (seconds > 59)  min += (seconds / 60) + ":";                           
+        if (seconds >= 0)
         {
-            String sec = "" + (minTemp % 60);
+            String sec = "" + (seconds % 60);
             if (sec.Length < 2) min += "0" + sec;
             else min += sec;
         }	

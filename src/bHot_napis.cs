@@ -43,8 +43,8 @@ public class bHot_napis : MonoBehaviour
 	public virtual void  Update()
 	{
 		if(DTV_script.dtvOn)
-		{base.guiTexture.GetComponent<GUITexture>().enabled = false;}
+		{base.guiTexture.enabled = false;}
 		else
-		{base.guiTexture.GetComponent<GUITexture>().enabled = true;}
+		{base.guiTexture.enabled = true;}
 	}
 }

@@ -16,8 +16,7 @@ public class bingo_fuel : MonoBehaviour
 	
 	public virtual void  Start()
 	{
-        Behaviour guiTexture = GetComponent("GUITexture") as Behaviour;
-		guiTexture.enabled = true;
+		base.guiTexture.enabled = true;
 		
 		base.guiTexture.texture = bingo_note;
 		

@@ -13,8 +13,7 @@ public class cross_active : MonoBehaviour
 	
 	public virtual void  Start()
 	{
-		Behaviour guiTexture = GetComponent("GUITexture") as Behaviour;
-		guiTexture.enabled = false;
+		base.guiTexture.enabled = false;
 		
 		
 		// PRVNI KONTROLA
@@ -72,21 +71,18 @@ public class cross_active : MonoBehaviour
 		if(target_helfires.cross_active && Flir_script.inFlir)
 		{
 			
-			Behaviour guiTexture = GetComponent("GUITexture") as Behaviour;
-			guiTexture.enabled = true;
+			base.guiTexture.enabled = true;
 			
 			base.guiTexture.color = Color.white;
 			
 		}else if(target_helfires.cross_active && Flir_script.inCockpit)
 		{
-			Behaviour guiTexture = GetComponent("GUITexture") as Behaviour;
-			guiTexture.enabled = true;
+			base.guiTexture.enabled = true;
 			
 			base.guiTexture.color = Color.green;
 		}else{
 			
-			Behaviour guiTexture = GetComponent("GUITexture") as Behaviour;
-			guiTexture.enabled = false;
+			base.guiTexture.enabled = false;
 		}
 		if(base.guiTexture.enabled && Input.GetMouseButtonDown(0) && base.guiTexture.HitTest(Input.mousePosition))
 			target_helfires.tempLocked = true;

@@ -137,7 +137,7 @@ public class engine_button : MonoBehaviour
 		else
 		{
 			
-			base.guiTexture.GetComponent<GUITexture>().enabled = false;
+			base.guiTexture.enabled = false;
 			
 		}
 		
@@ -145,7 +145,7 @@ public class engine_button : MonoBehaviour
 		}
 		else
 		{
-			base.guiTexture.GetComponent<GUITexture>().enabled = false;
+			base.guiTexture.enabled = false;
 			
 		}
 		

@@ -72,13 +72,13 @@ public class target_helfires : MonoBehaviour
 	public virtual void Awake()
 	{
 		this.useGUILayout = false;
-		((Behaviour)guiTexture).enabled = false;
+		guiTexture.enabled = false;
 		target_helfires.mytargets = GameObject.FindGameObjectsWithTag("Enemy");
 		target_helfires.locked = false;
 		target_helfires.lockTapped = false;
 	}
 
-	public virtual object Update()
+	public virtual void Update()
 	{
 		if (Flir_script.inFlir)
 		{
@@ -113,7 +113,7 @@ public class target_helfires : MonoBehaviour
 					{
 						target_helfires.locked = false;
 						target_helfires.tempLocked = false;
-						return null;
+						return;
 					}
 				}
 				target_helfires.tempLocked = false;
@@ -152,14 +152,13 @@ public class target_helfires : MonoBehaviour
 					{
 						target_helfires.locked = false;
 						target_helfires.tempLocked = false;
-						return null;
+						return;
 					}
 				}
 				target_helfires.tempLocked = false;
 			}
 		}
 		this.Search();
-		return null;
 	}
 
 	public virtual void OnGUI()
@@ -220,10 +219,10 @@ public class target_helfires : MonoBehaviour
 	{
 		if (!target_helfires.locked)
 		{
-			((Behaviour)guiTexture).enabled = false;
+			guiTexture.enabled = false;
 			return;
 		}
-		((Behaviour)guiTexture).enabled = true;
+		guiTexture.enabled = true;
 		if (this.hit.collider.gameObject.CompareTag("Enemy"))
 		{
 			target_helfires.targetPos = this.hit.collider.gameObject.transform;
