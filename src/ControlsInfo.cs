@@ -26,10 +26,8 @@ public class ControlsInfo : MonoBehaviour
 
 	public virtual void Start()
 	{
-		float width = default(float);
-		float height = default(float);
-		width = base.guiTexture.pixelInset.width;
-		height = base.guiTexture.pixelInset.height;
+		float width = base.guiTexture.pixelInset.width;
+		float height = base.guiTexture.pixelInset.height;
 		if (Screen.width > 2000)
 		{
 			float largeWidth = width * 2;

@@ -38,7 +38,7 @@ public class Flir_fov : UnityEngine.MonoBehaviour
 	public virtual void Awake()
 	{
 		Flir_fov.wide = true;
-		this.flir_camera.fieldOfView = (float)20;
+		this.flir_camera.fieldOfView = 20;
 	}
 	public virtual void Update()
 	{
@@ -50,12 +50,12 @@ public class Flir_fov : UnityEngine.MonoBehaviour
 			{
 				if (Flir_fov.wide)
 				{
-					this.flir_camera.fieldOfView = (float)4;
+					this.flir_camera.fieldOfView = 4;
 					Flir_fov.wide = false;
 				}
 				else
 				{
-					this.flir_camera.fieldOfView = (float)20;
+					this.flir_camera.fieldOfView = 20;
 					Flir_fov.wide = true;
 				}
 			}

@@ -36,23 +36,23 @@ public class Flir_script : UnityEngine.MonoBehaviour
 	{
 		if (UnityEngine.Screen.width == 2560)
 		{
-			base.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)200, (float)200);
+			base.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 200, 200);
 		}
 		else if (UnityEngine.Screen.width == 1920)
 		{
-			base.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)150, (float)150);
+			base.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 150, 150);
 		}
 		else if (UnityEngine.Screen.width == 1280)
 		{
-			base.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)100, (float)100);
+			base.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 100, 100);
 		}
 		else if (UnityEngine.Screen.width == 1440)
 		{
-			base.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)100, (float)100);
+			base.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 100, 100);
 		}
 		else if (UnityEngine.Screen.width == 1024)
 		{
-			base.guiTexture.pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)100, (float)100);
+			base.guiTexture.pixelInset = new UnityEngine.Rect(0, 0, 100, 100);
 		}
 	}
 	public virtual void Awake()
@@ -82,7 +82,7 @@ public class Flir_script : UnityEngine.MonoBehaviour
 		{
 			Flir_script.ka50 = false;
 		}
-		UnityEngine.AudioListener.volume = (float)1;
+		UnityEngine.AudioListener.volume = 1;
 		base.guiTexture.enabled = true;
 		this.guiTexture.texture = this.cameraBtn;
 	}
@@ -148,7 +148,7 @@ public class Flir_script : UnityEngine.MonoBehaviour
 				{
 					if (Flir_script.inThird)
 					{
-						UnityEngine.AudioListener.volume = (float)0.2;
+						UnityEngine.AudioListener.volume = 0.2f;
 						this.ThirdPersonCamera.active = false;
 						this.CockpitCamera.active = true;
 						this.CockpitCamera.camera.enabled = true;
@@ -164,7 +164,7 @@ public class Flir_script : UnityEngine.MonoBehaviour
 					}
 					else if (Flir_script.inCockpit)
 					{
-						UnityEngine.AudioListener.volume = (float)0.15;
+						UnityEngine.AudioListener.volume = 0.15f;
 						this.CockpitCamera.active = false;
 						this.FlirCamera.active = true;
 						this.FlirCamera.camera.enabled = true;
@@ -182,7 +182,7 @@ public class Flir_script : UnityEngine.MonoBehaviour
 					else if (Flir_script.inFlir)
 					{
 						Flir_script.currentDistance = Dashboard_Gauges_Script.groundHit.distance;
-						UnityEngine.AudioListener.volume = (float)1;
+						UnityEngine.AudioListener.volume = 1;
 						this.FlirCamera.active = false;
 						this.ThirdPersonCamera.active = true;
 						this.ThirdPersonCamera.camera.enabled = true;

@@ -61,7 +61,7 @@ public class Flir_script_gun : UnityEngine.MonoBehaviour
 		this.useGUILayout = false;
 		Flir_script_gun.inGun = false;
 		this.camIcon = true;
-		UnityEngine.AudioListener.volume = (float)1;
+		UnityEngine.AudioListener.volume = 1;
 		base.guiTexture.enabled = true;
 		this.guiTexture.texture = this.cameraBtn;
 	}

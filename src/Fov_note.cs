@@ -39,7 +39,7 @@ public class Fov_note : UnityEngine.MonoBehaviour
 	{
 		if (!this.fov_note_show)
 		{
-			yield return new UnityEngine.WaitForSeconds((float)2);
+			yield return new UnityEngine.WaitForSeconds(2);
 			base.guiTexture.enabled = true;
 			this.guiTexture.texture = this.fov_note;
 			yield return null;
@@ -48,7 +48,7 @@ public class Fov_note : UnityEngine.MonoBehaviour
 	}
 	public virtual IEnumerator FovNoteTurnOff()
 	{
-		yield return new UnityEngine.WaitForSeconds((float)7);
+		yield return new UnityEngine.WaitForSeconds(7);
 		base.guiTexture.enabled = false;
 		yield return null;
 		Fov_note.fov_note_gone = true;

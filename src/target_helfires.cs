@@ -66,7 +66,7 @@ public class target_helfires : MonoBehaviour
 
 	public target_helfires() : base()
 	{
-		this.range = (float)100000;
+		this.range = 100000;
 	}
 
 	public virtual void Awake()
@@ -165,52 +165,52 @@ public class target_helfires : MonoBehaviour
 	{
 		if (Flir_script.inCockpit && !Map_script.showMap && !Pause_script.pauseValue && target_helfires.locked)
 		{
-			if (!(this.screenPos.x <= (float)0) && !(this.screenPos.y <= (float)0) && !(this.screenPos.z <= (float)0))
+			if (!(this.screenPos.x <= 0) && !(this.screenPos.y <= 0) && !(this.screenPos.z <= 0))
 			{
 				if (HUD_color.hudColor == 1)
 				{
 					if (Resolution_script.lowRes)
 					{
-						GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)15, (float)15), this.aTexture, ScaleMode.ScaleToFit, true, (float)0);
+						GUI.DrawTexture(new Rect(this.screenPos.x + this.xOffset, Screen.height - this.screenPos.y - this.yOffset, 15, 15), this.aTexture, ScaleMode.ScaleToFit, true, 0);
 					}
 					else
 					{
-						GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)30, (float)30), this.aTexture, ScaleMode.ScaleToFit, true, (float)0);
+						GUI.DrawTexture(new Rect(this.screenPos.x + this.xOffset, Screen.height - this.screenPos.y - this.yOffset, 30, 30), this.aTexture, ScaleMode.ScaleToFit, true, 0);
 					}
 				}
 				else if (HUD_color.hudColor != 1)
 				{
 					if (Resolution_script.lowRes)
 					{
-						GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)15, (float)15), this.bTexture, ScaleMode.ScaleToFit, true, (float)0);
+						GUI.DrawTexture(new Rect(this.screenPos.x + this.xOffset, Screen.height - this.screenPos.y - this.yOffset, 15, 15), this.bTexture, ScaleMode.ScaleToFit, true, 0);
 					}
 					else
 					{
-						GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)30, (float)30), this.bTexture, ScaleMode.ScaleToFit, true, (float)0);
+						GUI.DrawTexture(new Rect(this.screenPos.x + this.xOffset, Screen.height - this.screenPos.y - this.yOffset, 30, 30), this.bTexture, ScaleMode.ScaleToFit, true, 0);
 					}
 				}
 			}
 		}
-		else if (Flir_script.inFlir && !Map_script.showMap && target_helfires.locked && !(this.screenPos.x <= (float)0) && !(this.screenPos.y <= (float)0) && !(this.screenPos.z <= (float)0))
+		else if (Flir_script.inFlir && !Map_script.showMap && target_helfires.locked && !(this.screenPos.x <= 0) && !(this.screenPos.y <= 0) && !(this.screenPos.z <= 0))
 		{
 			if (HUD_color.hudColor == 1)
 			{
 				if (Resolution_script.lowRes)
 				{
-					GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)25, (float)25), this.cTexture, ScaleMode.ScaleToFit, true, (float)0);
+					GUI.DrawTexture(new Rect(this.screenPos.x + this.xOffset, Screen.height - this.screenPos.y - this.yOffset, 25, 25), this.cTexture, ScaleMode.ScaleToFit, true, 0);
 				}
 				else
 				{
-					GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)50, (float)50), this.cTexture, ScaleMode.ScaleToFit, true, (float)0);
+					GUI.DrawTexture(new Rect(this.screenPos.x + this.xOffset, Screen.height - this.screenPos.y - this.yOffset, 50, 50), this.cTexture, ScaleMode.ScaleToFit, true, 0);
 				}
 			}
 			else if (Resolution_script.lowRes)
 			{
-				GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)25, (float)25), this.cTexture, ScaleMode.ScaleToFit, true, (float)0);
+				GUI.DrawTexture(new Rect(this.screenPos.x + this.xOffset, Screen.height - this.screenPos.y - this.yOffset, 25, 25), this.cTexture, ScaleMode.ScaleToFit, true, 0);
 			}
 			else
 			{
-				GUI.DrawTexture(new Rect(this.screenPos.x + (float)this.xOffset, (float)Screen.height - this.screenPos.y - (float)this.yOffset, (float)50, (float)50), this.cTexture, ScaleMode.ScaleToFit, true, (float)0);
+				GUI.DrawTexture(new Rect(this.screenPos.x + this.xOffset, Screen.height - this.screenPos.y - this.yOffset, 50, 50), this.cTexture, ScaleMode.ScaleToFit, true, 0);
 			}
 		}
 	}
