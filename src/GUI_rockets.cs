@@ -67,12 +67,12 @@ public class GUI_rockets : MonoBehaviour
         {
             guiTexture.texture = tex;
             int num = 0;
-            Touch[] numArray = Input.touches;
-            int length = numArray.Length;
+            Touch[] touches = Input.touches;
+            int length = touches.Length;
             while (num < length)
             {
-                var phase = numArray[num];
-                if (((phase.phase == TouchPhase.Stationary) && guiTexture.HitTest(phase.position)) && !shooting)
+                var touch = touches[num];
+                if (((touch.phase == TouchPhase.Stationary) && guiTexture.HitTest(touch.position)) && !shooting)
                 {
                     shooting = true;
                 }

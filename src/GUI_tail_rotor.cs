@@ -59,11 +59,11 @@ public class GUI_tail_rotor : MonoBehaviour
             {
                 guiTexture.enabled = true;
                 int num = 0;
-                Touch[] numArray = Input.touches;
-                int length = numArray.Length;
+                Touch[] touches = Input.touches;
+                int length = touches.Length;
                 while (num < length)
                 {
-                    var touch = numArray[num];
+                    var touch = touches[num];
                     if ((touch.phase == TouchPhase.Stationary) && guiTexture.HitTest(touch.position))
                     {
                         helicopter_script.tailRotorDirection = 1;

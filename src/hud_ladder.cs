@@ -36,15 +36,15 @@ public class hud_ladder : MonoBehaviour
 		 
 		
 		stupne.x = transform.eulerAngles.x;
-		var xMax = 40;
-		var yMax = -50;
+		var max = 40;
+		var min = -50;
 		
 		if (stupne.x < 90 || stupne.x > 270){       
             if (stupne.x > 180) stupne.x -= 360;  // convert all angles to -180..+180
-            if (xMax > 180) xMax -= 360;
-            if (yMax > 180) yMax -= 360;
+            if (max > 180) max -= 360;
+            if (min > 180) min -= 360;
         }
-        stupne.x = Mathf.Clamp(stupne.x, yMax, xMax);
+        stupne.x = Mathf.Clamp(stupne.x, min, max);
         if (stupne.x < 0) stupne.x += 360;
         
 			
